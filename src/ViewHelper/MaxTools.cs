@@ -1,0 +1,64 @@
+using RENLABEX_CloudFlex;
+using System.Windows.Forms;
+
+namespace PrivoZa.ViewHelper {
+	/// <summary>
+	/// Values are explicit, so add new codes at the next unused number; renumbering changes what
+	/// any int cast to or from this enum maps to.
+	/// </summary>
+	public enum EMaxMessages {
+		BACKUP_LOADING_ERROR = 0,
+		NO_FIRMWARE_AVAILABLE = 1,
+		NO_WHAT_NEW_FILE_AVAILABLE = 2,
+		PIN_ERROR = 3,
+		G_CODE_ERROR_LENGTH = 4,
+		G_CODE_ERROR_CHARS = 5,
+		PIN_UPDATED = 6,
+		TIME_UPDATED = 7,
+		DATA_ERROR = 8,
+		UNABLE_TO_PERFORM_ACTION = 9,
+		OUTPUTS_UPDATED = 10,
+		CONTROLLER_ALREADY_EXIST = 11,
+		CONTROLLER_ALREADY_ON_ADD_LIST = 12,
+		CONTROLLER = 13,
+		INCOMPATIBLE_TYPE = 14,
+		AUTO_CONTROLLER_DESCRIPTION = 15,
+		ADDING_CONTROLLER_CHANGED = 16,
+		NO_CONTROLLER_SELECTED = 17,
+		SELECTED_DIFFERENT_CONTROLLERS_TYPE = 18,
+		UNABLE_TO_EDIT_CONTROLLERS = 19,
+		MULTIEDITION_IS_POSSIBLE_FOR = 20,
+		MULTIEDITION = 21,
+		IMPORT_LIST = 22,
+		NO_EMPTY_RECORDS_AVAILABLE = 23,
+		NO_CONTROLLERS_TO_IMPORT = 24,
+		DOUBLE_WARNING = 25,
+		CLIPBOARD_DOUBLE_WARNING = 26,
+		INCOMPATIBLE_CONTROLLER_TYPE = 27,
+		PLEASE_WAIT = 28,
+		EVENTS_SYNCHRO = 29,
+		THIS_MAY_TAKE_A_FEW_MOMENTS = 30,
+		CONTROLLERS_UPDATE = 31,
+		CONTROLLERS_REMOVING = 32,
+		RECEIVER_RESET = 33,
+		OFFLINE_WORK = 34,
+		LOCAL_FILE = 35,
+		FIRMWARE_UPDATE = 36,
+		PACKET = 37,
+		PROCESSING = 38,
+		NO_COMMUNICATION = 39,
+		CHECK_IF_DEVICE_IS_POWERED = 40,
+		FIRMWARE_DOWNLOADED = 41,
+		FIRMWARE_DOWNLOADING = 42,
+		NO_CONNECTION = 43,
+	}
+
+	internal enum EThemeId {
+		/// <summary>
+		/// As value 0, LIGHT is what an unassigned EThemeId field holds by default.
+		/// </summary>
+		LIGHT = 0,
+		DARK = 1
+	}
+
+}

@@ -11,9 +11,8 @@ using System.Timers;
 using System.Drawing.Drawing2D;
 
 using PrivoZa.Entity;
-using ESLUtilityCore;
 using PrivoZa.ViewHelper;
-using static PrivoZa.Helpers;
+using PrivoZa.Entity.MaxData;
 using System.Threading;
 
 
@@ -21,7 +20,6 @@ using System.IO.Compression;
 using Microsoft.Win32;
 
 using Newtonsoft.Json;
-using CloudFlex.Common.Forms;
 
 namespace PrivoZa
 {

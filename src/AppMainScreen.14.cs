@@ -1,13 +1,9 @@
 using System;
 using System.Xml.XPath;
-using Windows.Storage;
 using System.Windows.Forms;
 using PrivoZa.Entity.MaxData;
-using PrivoZa.Entity.Helper;
 using System.Collections.Generic;
 using PrivoZa.Entity;
-using PrivoZa.Communication;
-using RENLABEX.Potable.Base.Communication;
 using PrivoZa.Helpers;
 using PrivoZa.Properties; //Resources
 

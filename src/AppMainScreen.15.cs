@@ -1,9 +1,7 @@
 using PrivoZa.Properties;
-using PrivoZa.Utils;
 using PrivoZa.ViewHelper;
 using System;
 using System.Windows.Forms;
-using static PrivoZa.NativeImports;
 using static System.Windows.Forms.AutoCompleteStringCollection;
 
 namespace PrivoZa

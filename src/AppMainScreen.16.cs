@@ -1,5 +1,4 @@
 using PrivoZa.Helpers;
-using PrivoZa.Model;
 using PrivoZa.Presentation;
 using PrivoZa.Properties;
 using PrivoZa.ViewHelper;

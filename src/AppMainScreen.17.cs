@@ -6,8 +6,6 @@ using PrivoZa.Entity;
 using PrivoZa.Presentation;
 using PrivoZa.Properties;
 using PrivoZa.Entity.MaxData;
-using DTM.CloudFlex.CommonCore.CommonUtils;
-using DTM.CloudFlex.Entity;
 using PrivoZa.ViewHelper;
 using System.Timers;
 using System.Drawing.Drawing2D;

@@ -1,8 +1,6 @@
 using PrivoZa.Entity;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Helpers;
-using PrivoZa.Interface;
-using PrivoZa.Interface.ProgressbarIndicator;
 using PrivoZa.Presentation;
 using PrivoZa.ViewHelper;
 using System;

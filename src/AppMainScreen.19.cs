@@ -1,13 +1,5 @@
-using PrivoZa.BtConnectionManager;
-using PrivoZa.Commands.BT;
-using PrivoZa.Commands.DbCommands;
-using PrivoZa.Commands.ModelCommands;
-using PrivoZa.Commands.USB;
-using PrivoZa.DAL.DbOperations;
 using PrivoZa.Entity.MaxData;
-using PrivoZa.Events;
 using PrivoZa.Helpers;
-using PrivoZa.LogicModels;
 using PrivoZa.Presentation;
 using PrivoZa.ViewHelper;
 using System;
@@ -15,8 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
-using DTMCloudFlex.Interface;
-using PrivoZa.DAL.ApiOperations;
 using PrivoZa.Entity;
 
 namespace PrivoZa

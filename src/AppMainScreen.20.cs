@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Drawing;
-using System.Runtime.WindowsRuntime;
 using System.Windows.Forms;
 
 namespace PrivoZa

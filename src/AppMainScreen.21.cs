@@ -1,14 +1,5 @@
-using CommonCore.Carriers;
-using CommonCore.Exchanges;
-using CommonCore.Messaging;
-using CommonCore.TWI;
-using HidApiAdapter;
-using PrivoZa.Control.Language_Model;
-using PrivoZa.Control.Language_Model.MBitConstructorModel;
-using PrivoZa.Control.Properties;
 using Newtonsoft.Json;
 using System;
-using System.Collections.Immutable;
 using System.Data.Common;
 using System.Drawing;
 using System.Drawing.Text;

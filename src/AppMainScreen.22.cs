@@ -6,8 +6,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Timers;
 
-using RENLABEX_CloudFlex.Common.Crossplatform;
-using RENLABEX_CloudFlex.Common.Cryptography;
 
 namespace PrivoZa
 {
@@ -243,7 +241,7 @@ namespace PrivoZa
             this.menuPanelSettings.ResumeLayout(false);
             this.menuPanelSettings.PerformLayout();
             this.footerPanel.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.renlabexLogoBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtmLogoBox)).EndInit();
             this.panelSettings.ResumeLayout(false);
             this.flowLayoutPanel6.ResumeLayout(false);
             this.flowLayoutPanel6.PerformLayout();

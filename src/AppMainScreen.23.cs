@@ -1,7 +1,5 @@
-using DTMCF.MaxVoice;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Helpers;
-using PrivoZa.Static;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,7 +28,7 @@ namespace PrivoZa
         private delegate void EventRecordSetter(PrivozaEventRecord eventRecord);
         private delegate void StringSetter(string str);
         private delegate void StringStringSetter(string s1, string s2);
-        private delegate void DevicesListSetter(List<DtmDevice> devices);
+        private delegate void DevicesListSetter(List<RenlabexDevice> devices);
         private delegate void BoolStringSetter(bool sh, string inf);
         private delegate void UintIntStringSetter(uint u, int i, string s);
         private delegate void OutputSettingsSetter(PrivozaOutputChannelProperties output);

@@ -4,19 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Runtime.InteropServices.WindowsRuntime;
 using System.Windows.Forms;
-using PrivoZa.DataRepository;
-using PrivoZa.DataTransferObjects.Models.Event;
-using PrivoZa.DataTransferObjects.Models.OutputsChannel;
-using PrivoZa.DataTransferObjects.Models.Remote;
-using PrivoZa.DataTransferObjects.Response;
-using PrivoZa.Model;
-using PrivoZa.Model.CloudInterface;
-using PrivoZa.Model.ConfigurationFile;
-using PrivoZa.Model.ExceptionModel;
-using PrivoZa.Model.TimeChecker;
-using PrivoZa.Utilities;
 using PrivoZa.ViewHelper;
-using PrivoZa.ViewModel;
 using static System.Net.Mime.MediaTypeNames;
 using Application = System.Windows.Forms.Application;
 using Button = System.Windows.Forms.Button;
@@ -83,14 +71,14 @@ namespace PrivoZa
                     // Each theme has its own set of logo, settings icon and wait bitmaps. A new
                     // theme needs a case here with its own images.
                     this.privoZaLogoBox.Image = global::PrivoZa.Properties.Resources.logo3_btcontrol_light_nobck;
-                    this.renlabexLogoBox.Image = global::PrivoZa.Properties.Resources.logo_light_nobckg;
+                    this.dtmLogoBox.Image = global::PrivoZa.Properties.Resources.logo_light_nobckg;
                     this.appSettingsButton.Image = global::PrivoZa.Properties.Resources.off_tryb_light;
                     this.waitPanelBox.Image = global::PrivoZa.Properties.Resources.light;
 
                     break;
                 case EThemeId.DARK:
                     this.privoZaLogoBox.Image = global::PrivoZa.Properties.Resources.logo3_btcontrol_dark_nobck;
-                    this.renlabexLogoBox.Image = global::PrivoZa.Properties.Resources.logo_dark_nobckg;
+                    this.dtmLogoBox.Image = global::PrivoZa.Properties.Resources.logo_dark_nobckg;
                     this.appSettingsButton.Image = global::PrivoZa.Properties.Resources.off_tryb_dark;
                     this.waitPanelBox.Image = global::PrivoZa.Properties.Resources.dark;
 

@@ -6,13 +6,8 @@ using System.IO.Ports;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using RENLABEX_CloudFlex.CommonCore;
 using PrivoZa.Helpers.UiData;
 using PrivoZa.Properties;
-using RENLABEX_CloudFlex.CommonCore.Communication;
-using PrivoZa.Communication;
-using PrivoZa.Communication.Messages;
-using static RENLABEX_CloudFlex.CommonCore.Communication.SerialPortControl;
 
 namespace PrivoZa
 {

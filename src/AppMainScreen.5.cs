@@ -9,7 +9,6 @@ using System.Timers;
 using System.Windows.Forms;
 using PrivoZa.Helpers.UiData;
 using System.IO.Ports;
-using DTM.Services;
 
 
 namespace PrivoZa

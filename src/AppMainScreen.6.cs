@@ -4,7 +4,6 @@ using System;
 using PrivoZa.Helpers.UiData;
 using System.Threading;
 using System.IO.Compression;
-using RENLABEXComm;
 
 namespace PrivoZa
 {

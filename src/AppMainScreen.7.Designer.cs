@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using CloudFlex.CommonCore;
 using PrivoZa.Properties;
 using Microsoft.Win32;
 

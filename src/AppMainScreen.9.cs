@@ -6,16 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text;
 using System.Security.Cryptography;
-using C = PrivoZa.Data.Communication.Controller;
-using PrivoZa.Data.Communication;
-using PrivoZa.Data;
-using PrivoZa.Data.Settings;
-using PrivoZa.Device;
-using PrivoZa.NFC;
 
-using Packets.Serial;
-using Packets.Serial.Request.BaseStationValidation;
-using Packets.Serial.Response.BaseStationValidation;
 namespace PrivoZa
 {
     public partial class AppMainScreen : Form, IMainScreen

@@ -1,10 +1,7 @@
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Helpers;
-using PrivoZa.Model;
-using PrivoZa.Model.Translations;
 using PrivoZa.Presentation;
 using PrivoZa.ViewHelper;
-using PrivoZa.ViewHelper.PageViewers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,9 +9,7 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using PrivoZa.Entity;
-using PrivoZa.Entity.Packets;
 using PrivoZa.Properties;
-using PrivoZa.Renderers;
 using Timer = System.Threading.Timer;
 using Label = System.Windows.Forms.Label;
 
@@ -217,7 +212,7 @@ namespace PrivoZa
         {
             // Execution returns to the caller at this await, so a slow or unreachable server never
             // delays startup.
-            double versionResult = await DtmOnlineUpdateManager.GetAvailableAppVersion();
+            double versionResult = await RenlabexOnlineUpdateManager.GetAvailableAppVersion();
             // The indicator is shown only for a strictly newer version, never for an equal one.
             if (versionResult > APP_VERSION)
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using PrivoZa.Entity.MaxData;
-using Windows.Storage;
 
 namespace PrivoZa.Entity
 {

@@ -5,10 +5,10 @@ namespace PrivoZa.Entity
     partial class SerialPortManager : IDeviceCommunicator
     {
         private IDeviceOperationResult owner;
-        private RenlabexSerialPortWatcher mWatcher;
+        private DtmSerialPortWatcher mWatcher;
         public SerialPortManager()
         {
-            mWatcher = new RenlabexSerialPortWatcher();
+            mWatcher = new DtmSerialPortWatcher();
             mWatcher.NewDeviceFound += (comName) =>
             {
                 if (owner != null)

@@ -1,4 +1,3 @@
-using Com.Renlabex.Mvc.Base.Library;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Helpers;
 

@@ -21,7 +21,7 @@ namespace PrivoZa.Helpers
         private bool searching = false;
         private readonly object mThreadLock = new object();
         private string[] availablePorts;
-        private readonly Dictionary<string, DtmSerialPortDevice> mDiscoveredDevices = new Dictionary<string, DtmSerialPortDevice>();
+        private readonly Dictionary<string, RenlabexSerialPortDevice> mDiscoveredDevices = new Dictionary<string, RenlabexSerialPortDevice>();
         private int portIndex = 0;
         private int smDiscover = 0;
         private string responsePattern;
@@ -30,7 +30,7 @@ namespace PrivoZa.Helpers
         /// ToList copies the values, so callers get a snapshot that later discoveries do not
         /// change.
         /// </summary>
-        private IReadOnlyCollection<DtmSerialPortDevice> DiscoveredDevices => mDiscoveredDevices.Values.ToList().AsReadOnly();
+        private IReadOnlyCollection<RenlabexSerialPortDevice> DiscoveredDevices => mDiscoveredDevices.Values.ToList().AsReadOnly();
 
         public event Action<string> NewDeviceFound = (comPort) => { };
         public event Action SearchStarted = () => { };
@@ -50,7 +50,7 @@ namespace PrivoZa.Helpers
                 try
                 {
                     serialPort.Read(data, 0, byteCount);
-                    TransportLayerParserResult res = UniDtmManager.ParseTR(data, false);
+                    TransportLayerParserResult res = UniRenlabexManager.ParseTR(data, false);
                     string dataStr = res.Data;
                     if (searching)//搜索状态
                     {
@@ -58,7 +58,7 @@ namespace PrivoZa.Helpers
                         {
                             // ExaminePorts increments portIndex right after writing the query, so
                             // the port that answered is at portIndex - 1.
-                            DtmSerialPortDevice device = new DtmSerialPortDevice(dataStr, availablePorts[portIndex - 1]);
+                            RenlabexSerialPortDevice device = new RenlabexSerialPortDevice(dataStr, availablePorts[portIndex - 1]);
                             // Keyed by port name, so a second reply from the same port replaces
                             // the first entry.
                             mDiscoveredDevices[availablePorts[portIndex - 1]] = device;
@@ -171,7 +171,7 @@ namespace PrivoZa.Helpers
         /// <summary>
         /// Waits for the whole scan and returns the devices found.
         /// </summary>
-        public async Task<IReadOnlyCollection<DtmSerialPortDevice>> StartSearchingDevicesAsync(byte[] queryData, string responsePattern)
+        public async Task<IReadOnlyCollection<RenlabexSerialPortDevice>> StartSearchingDevicesAsync(byte[] queryData, string responsePattern)
         {
             this.responsePattern = responsePattern;
             mDiscoveredDevices.Clear();

@@ -1,4 +1,3 @@
-using RENLABEX_CloudFlex;
 using System.Windows.Forms;
 
 namespace PrivoZa.ViewHelper {

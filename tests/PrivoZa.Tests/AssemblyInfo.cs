@@ -1,0 +1,4 @@
+using Xunit;
+
+// The protocol parsers keep static state and WinForms wants one UI thread: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -2545,6 +2545,26 @@ namespace PrivoZa.Presentation
             }
             mainView.ShowRememberedList(remeberedDevs);
         } 
+
+        /// <summary>
+        /// Metoda informująca o zmianie motywu aplikacji
+        /// </summary>
+        /// <param name="themeId">Wybrany motyw (0 - jasny, 1 - ciemny)</param>
+        public void FromAppSettingsTab_SetTheme(int themeId)
+        {
+            // The view keeps and saves the theme itself (Settings.Default.Theme) and passes it to
+            // FromConfigurationTab_ShowWhatNew, so the presenter holds nothing to change.
+        }
+
+        /// <summary>
+        /// Metoda informująca o zmianie języka aplikacji
+        /// </summary>
+        /// <param name="langId">Wybrany język ("pl", "en", "de")</param>
+        public void FromApp_SetAppLanguage(string langId)
+        {
+            // The view keeps and saves the language itself (Settings.Default.Language); the
+            // presenter's texts are read from Messages in the current culture.
+        }
         #endregion
 
         #region Obsługa BLE i communication layer package

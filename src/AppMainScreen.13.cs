@@ -29,7 +29,7 @@ namespace PrivoZa
                 // The rows are rebuilt, so any earlier selection and the select-all check no
                 // longer apply and are reset first.
                 allControllersSelectedCheck = false;
-                remotesTabRemotesHeaderGrid.Rows[0].Cells[0].Value = (Bitmap)boxOff.Images[themeId];
+                remotesTabRemotesHeaderGrid.Rows[0].Cells[0].Value = (Bitmap)boxOff.Images[(int)themeId];
 
                 selectedRemoteRows.Clear();
                 List<PrivozaRemoteRecord> controlList = startPresenter.GetControlsPage(rcNav.CurrentPage, rcNav.ItemPerPage);
@@ -43,7 +43,7 @@ namespace PrivoZa
                     row.DefaultCellStyle = remotesTabRemotesGrid.RowTemplate.DefaultCellStyle;
                     row.Height = remotesTabRemotesGrid.RowTemplate.Height;
                     int index = remotesTabRemotesGrid.Rows.Add(row);
-                    remotesTabRemotesGrid.Rows[index].Cells[0].Value = (Bitmap)boxOff.Images[themeId];
+                    remotesTabRemotesGrid.Rows[index].Cells[0].Value = (Bitmap)boxOff.Images[(int)themeId];
                     remotesTabRemotesGrid.Rows[index].Cells[1].Value = remote.record.ToString();
                     remotesTabRemotesGrid.Rows[index].Cells[2].Value = remote.serial.ToString();
                     remotesTabRemotesGrid.Rows[index].Cells[3].Value = remote.description;
@@ -290,7 +290,7 @@ namespace PrivoZa
                 remotesTabCutButton.Visible = false;
 
                 allControllersSelectedCheck = false;
-                remotesTabRemotesHeaderGrid.Rows[0].Cells[0].Value = (Bitmap)boxOff.Images[themeId];
+                remotesTabRemotesHeaderGrid.Rows[0].Cells[0].Value = (Bitmap)boxOff.Images[(int)themeId];
                 if (currentMenuPosition == 0 && remoteAddingMode == 0)
                 {
                     // The grid was just cleared, so this count reflects the empty grid rather than
@@ -333,7 +333,7 @@ namespace PrivoZa
                         int index = remotesTabRemotesGrid.Rows.Add(row);
                         if (selectedRemoteRows.Contains(remote.record))
                         {
-                            remotesTabRemotesGrid.Rows[index].Cells[0].Value = (Bitmap)boxOn.Images[themeId];
+                            remotesTabRemotesGrid.Rows[index].Cells[0].Value = (Bitmap)boxOn.Images[(int)themeId];
                             remotesTabRemotesGrid.Rows[index].DefaultCellStyle.ForeColor = gridSelectedText;
                             remotesTabRemotesGrid.Rows[index].DefaultCellStyle.BackColor = gridSelectedBackground;
                             remotesTabRemotesGrid.Rows[index].DefaultCellStyle.SelectionForeColor = gridSelectedText;
@@ -341,7 +341,7 @@ namespace PrivoZa
                         }
                         else
                         {
-                            remotesTabRemotesGrid.Rows[index].Cells[0].Value = (Bitmap)boxOff.Images[themeId];
+                            remotesTabRemotesGrid.Rows[index].Cells[0].Value = (Bitmap)boxOff.Images[(int)themeId];
                             remotesTabRemotesGrid.Rows[index].DefaultCellStyle.ForeColor = gridNormalText;
                             remotesTabRemotesGrid.Rows[index].DefaultCellStyle.BackColor = gridNormalBackground;
                             remotesTabRemotesGrid.Rows[index].DefaultCellStyle.SelectionForeColor = gridNormalText;
@@ -395,7 +395,7 @@ namespace PrivoZa
                         remotesTabRemotesGrid.Rows[row].DefaultCellStyle.SelectionForeColor = gridNormalText;
                         remotesTabRemotesGrid.Rows[row].DefaultCellStyle.SelectionBackColor = gridNormalBackground;
 
-                        remotesTabRemotesGrid.Rows[row].Cells[0].Value = (Bitmap)boxOff.Images[themeId];
+                        remotesTabRemotesGrid.Rows[row].Cells[0].Value = (Bitmap)boxOff.Images[(int)themeId];
                     }
                 }
                 selectedRemoteRows.Clear();
@@ -405,7 +405,7 @@ namespace PrivoZa
                 remotesTabCopyButton.Visible = false;
                 remotesTabCutButton.Visible = false;
 
-                remotesTabRemotesHeaderGrid.Rows[0].Cells[0].Value = (Bitmap)boxOff.Images[themeId];
+                remotesTabRemotesHeaderGrid.Rows[0].Cells[0].Value = (Bitmap)boxOff.Images[(int)themeId];
                 allControllersSelectedCheck = false;
             }
         }
@@ -558,19 +558,19 @@ namespace PrivoZa
                 if (remotesContain)
                 {
                     fileTabLoadRemoteBox.Visible = true;
-                    fileTabLoadRemoteBox.Image = boxOn.Images[themeId];
+                    fileTabLoadRemoteBox.Image = boxOn.Images[(int)themeId];
                     fileTabLoadRemoteLabel.Visible = true;
                 }
                 if (outputsContain)
                 {
                     fileTabLoadOutputsBox.Visible = true;
-                    fileTabLoadOutputsBox.Image = boxOn.Images[themeId];
+                    fileTabLoadOutputsBox.Image = boxOn.Images[(int)themeId];
                     fileTabLoadOutputsLabel.Visible = true;
                 }
                 if (configContain)
                 {
                     fileTabLoadConfigBox.Visible = true;
-                    fileTabLoadConfigBox.Image = boxOn.Images[themeId];
+                    fileTabLoadConfigBox.Image = boxOn.Images[(int)themeId];
                     fileTabLoadConfigLabel.Visible = true;
                 }
                 if (backupLoadRemotes || backupLoadOutputs || backupLoadConfig)
@@ -641,12 +641,12 @@ namespace PrivoZa
                 // The list is rebuilt, so any earlier device selection and the select-all check
                 // are reset before the rows are added.
                 allDevicesSelected = false;
-                appSettingsTabRememberedDevsHeaderGrid.Rows[0].Cells[0].Value = (Bitmap)boxOff.Images[themeId];
+                appSettingsTabRememberedDevsHeaderGrid.Rows[0].Cells[0].Value = (Bitmap)boxOff.Images[(int)themeId];
                 selectedDevicesRows.Clear();
                 foreach (RenlabexDevice device in devices)
                 {
                     int index = appSettingsTabRememberedDevsGrid.Rows.Add();
-                    appSettingsTabRememberedDevsGrid.Rows[index].Cells[0].Value = (Bitmap)boxOff.Images[themeId];
+                    appSettingsTabRememberedDevsGrid.Rows[index].Cells[0].Value = (Bitmap)boxOff.Images[(int)themeId];
                     appSettingsTabRememberedDevsGrid.Rows[index].Cells[1].Value = device.ToString();
                 }
 

@@ -51,6 +51,40 @@ namespace PrivoZa
             }
         }
 
+        /// <summary>
+        /// Shows action in one binding cell: the row whose key shows buttonNumber, channel
+        /// channelumber counted from 0 as in FromRemoteEditTab_UpdateControllerBinding. The cell is
+        /// stored and redrawn by the mode selector's own methods; the cell the user may be editing
+        /// is put back afterwards. A number on no row changes nothing.
+        /// </summary>
+        public void UpdateWorkingOnControllerBinding(int buttonNumber, int channelumber, int action)
+        {
+            if (reTabButtonsPanel.InvokeRequired)
+            {
+                Action<int, int, int> A = new Action<int, int, int>(UpdateWorkingOnControllerBinding);
+                Invoke(A, new object[] { buttonNumber, channelumber, action });
+            }
+            else
+            {
+                System.Drawing.Point editedChannelMode = currentEditedChannelMode;
+                bool editState = channelModeEditState;
+
+                for (int slot = 0; slot < 16; slot++)
+                {
+                    if (GetButtonNumberForBindingSlot(slot) == buttonNumber)
+                    {
+                        currentEditedChannelMode = new System.Drawing.Point(channelumber + 1, slot + 1);
+                        SetChannelModeSelection(action);
+                        CloseChannelModeSelection();
+                        break;
+                    }
+                }
+
+                currentEditedChannelMode = editedChannelMode;
+                channelModeEditState = editState;
+            }
+        }
+
         // usuniecie dodanego juz pilota z listy do dodania
         public void RemoveAddedControllerFromAddingList(string record)
         {

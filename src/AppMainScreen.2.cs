@@ -19,7 +19,7 @@ namespace PrivoZa
             // because the codes differ.
             if (lang == "en")
             {
-                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-EN");
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
             }
             if (lang == "pl")
             {

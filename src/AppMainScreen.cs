@@ -101,7 +101,6 @@ namespace PrivoZa
         private PageNavigator rcNav = new PageNavigator();
         private bool controlsTextFilterActive = false;
         private bool allowNavigating = true;
-        private IContainer components = null;
 
         public AppMainScreen()
         {

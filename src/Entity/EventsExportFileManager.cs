@@ -29,7 +29,7 @@ namespace PrivoZa.Entity
                     sw.WriteLine(deviceInfo);
                     for (int i = events.Count - 1; i >= 0; i--)
                     {
-                        sw.WriteLine(events[i].dateTime.ToShortDateString() + ";" + events[i].dateTime.ToShortTimeString() + ";" + events[i].description);
+                        sw.WriteLine(events[i].dateTime.ToShortDateString() + ";" + events[i].dateTime.ToShortTimeString() + ";" + events[i].description.Replace("\r\n", " "));
                     }
                 }
                 result = true;

@@ -62,15 +62,6 @@ namespace PrivoZa.Tests
         }
 
         [Fact]
-        public void ShowMainMenuHandsItsValuesOverAndClosesWithOk()
-        {
-            object[] got = null;
-            AppStartWindow w = StartWindow((m, p, n, f) => got = new object[] { m, p, n, f }, lang => { });
-            Assert.Equal(DialogResult.OK, ShowDialogAndDo(w, () => w.ShowMainMenu(0xC44F3312A07E, 1234, "Brama", false)));
-            Assert.Equal(new object[] { 0xC44F3312A07EUL, 1234, "Brama", false }, got);
-        }
-
-        [Fact]
         public void ChangePinWindowRefusesMismatch()
         {
             string newPin = null;

@@ -1,0 +1,86 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using PrivoZa.Presentation;
+using PrivoZa.Properties;
+using Xunit;
+
+namespace PrivoZa.Tests
+{
+    /// <summary>
+    /// The program's start: the main window asks the start window first (needs a display).
+    /// </summary>
+    public class StartTests
+    {
+        static Control Find(Form form, string name) => form.Controls.Find(name, true)[0];
+
+        [Fact]
+        public void NewBackupFileOpensTheRemotesPageInFileMode()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "PrivoZa.Tests." + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            bool console = Settings.Default.Debug_console;
+            CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture, defaultUiCulture = CultureInfo.DefaultThreadCurrentUICulture;
+            Settings.Default.Debug_console = false;
+
+            // The user answers the start window: work with a file, a new one.
+            bool answered = false;
+            DateTime deadline = DateTime.Now.AddSeconds(20);
+            Exception error = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
+                if (start == null)
+                    return;
+                try
+                {
+                    if (!answered)
+                    {
+                        answered = true;
+                        ((Button)Find(start, "fileButton")).PerformClick();
+                        // The file name the save dialog of the new-file button would return.
+                        IStartPresenter presenter = (IStartPresenter)typeof(AppStartWindow).GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(start);
+                        presenter.FromStartView_LoadFile(Path.Combine(dir, "new.mbd"), true);
+                    }
+                    else if (DateTime.Now > deadline)
+                    {
+                        throw new TimeoutException("the start window is still open");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    error = error ?? ex;
+                    start.Close();
+                }
+            };
+            timer.Start();
+            AppMainScreen main = null;
+            try
+            {
+                main = new AppMainScreen();
+                timer.Dispose();
+                if (error != null)
+                    ExceptionDispatchInfo.Capture(error).Throw();
+
+                Assert.True(Find(main, "panelRemotes").Visible);
+                Assert.False(Find(main, "remotesTabAddButton").Visible);
+            }
+            finally
+            {
+                timer.Dispose();
+                main?.Close();
+                main?.Dispose();
+                Settings.Default.Debug_console = console;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+                CultureInfo.DefaultThreadCurrentUICulture = defaultUiCulture;
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}

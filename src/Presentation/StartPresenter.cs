@@ -1791,11 +1791,7 @@ namespace PrivoZa.Presentation
             {
                 firmwareFilePath = await onlineUpdateManager.GetFirmwareFileFromWeb(path, radioCfg);
 
-                if (firmwareFilePath.Length == 0)
-                {
-                    mainView.ShowWarningMessage(ViewHelper.MessageManager.GetMessage(EMaxMessages.NO_FIRMWARE_AVAILABLE), true);
-                }
-                else
+                if (firmwareFilePath.Length > 0)
                 {
                     result = true;
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -169,6 +170,25 @@ namespace PrivoZa.Tests
                 screen.Calls(nameof(Recorder.UpdateWaitWindow)).Select(a => (string)a[0]));
             Assert.Equal(1.06, after.firmwareVersion, 2);
             Assert.Equal(2, after.currentSystemPartition);
+        }
+
+        [Fact]
+        public void UpdateWithoutThePartOfTheOtherPartitionSendsNothing()
+        {
+            // The receiver runs on partition 1, so it takes part2; this zip holds part1 alone.
+            string zip = Path.Combine(dir, "part1_only.zip");
+            using (ZipArchive archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+            using (Stream s = archive.CreateEntry("privoza_868_v0106_part1.bin").Open())
+            {
+                s.Write(new byte[1000], 0, 1000);
+            }
+            ConnectAndSync();
+            screen.Clear();
+
+            presenter.FromConfigurationTab_UpdateFirmware(zip);
+
+            Assert.Equal(Message(EMaxMessages.NO_FIRMWARE_AVAILABLE), screen.WaitFor(nameof(Recorder.ShowWarningMessage))[0]);
+            Assert.Empty(screen.Calls(nameof(Recorder.UpdateWaitWindow)));
         }
 
         [Fact]

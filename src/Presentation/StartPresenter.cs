@@ -4771,6 +4771,7 @@ namespace PrivoZa.Presentation
                 if (!operationFromStartScreen)
                 {
                     mainView.ShowWarningMessage(ViewHelper.MessageManager.GetMessage(EMaxMessages.NO_CONNECTION), true);
+                    FromDisconnectTab_DisconnectDevice(false);
                 }
             }
         }

@@ -138,6 +138,23 @@ namespace PrivoZa.Stubs
             }
         }
 
+        /// <summary>
+        /// Every receiver ends its link, as one that goes out of range or loses power.
+        /// </summary>
+        public static void DropLinks()
+        {
+            foreach (SimulatedReceiver receiver in All)
+            {
+                BluetoothLEDevice device;
+                lock (receiver.sync)
+                {
+                    device = receiver.link;
+                    receiver.StartSession(null);
+                }
+                device?.Drop();
+            }
+        }
+
         public ulong Address { get; private set; }
 
         public string Name

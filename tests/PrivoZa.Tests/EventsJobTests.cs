@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Helpers;
 using PrivoZa.Presentation;
+using PrivoZa.Properties;
 using PrivoZa.Stubs;
 using PrivoZa.ViewHelper;
 using Xunit;
@@ -202,6 +206,102 @@ namespace PrivoZa.Tests
 
             Assert.Equal(MessageManager.GetMessage(EMaxMessages.NO_CONNECTION), screen.WaitFor(nameof(Recorder.ShowWarningMessage))[0]);
             screen.WaitFor(nameof(Recorder.ShowStartScreen));
+        }
+
+        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+        static void Handle(Form form, string handler, params object[] args) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
+        /// <summary>Lets the window work until the condition holds; fails after 20 s.</summary>
+        static void Until(Func<bool> condition, string what)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(20);
+            while (!condition())
+            {
+                if (DateTime.Now > deadline)
+                    throw new TimeoutException(what);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        static string Day(int year, int month, int day) => new DateTime(year, month, day).ToShortDateString();
+
+        /// <summary>
+        /// The program from its start (needs a display): the user logs in to a receiver with 110
+        /// events, opens EVENTS, scrolls to the end of the list and pages.
+        /// </summary>
+        [Fact]
+        public void TheEventsWindowShowsTheLast100NewestFirstThenPagesThroughTheWholeHistory()
+        {
+            UseReceiverWith110Events();
+            bool console = Settings.Default.Debug_console;
+            CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture, defaultUiCulture = CultureInfo.DefaultThreadCurrentUICulture;
+            Settings.Default.Debug_console = false;
+            DateTime deadline = DateTime.Now.AddSeconds(20);
+            bool searched = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
+                if (start == null)
+                    return;
+                ListBox found = Find<ListBox>(start, "resultsList");
+                if (!searched)
+                {
+                    searched = true;
+                    Find<Button>(start, "searchButton").PerformClick();
+                }
+                else if (found.Items.Count > 0 && found.SelectedIndex < 0)
+                {
+                    found.SelectedIndex = 0;
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(found, new object[] { EventArgs.Empty });
+                    Find<TextBox>(start, "pinBox").Text = "1234";
+                    Find<Button>(start, "connectButton").PerformClick();
+                }
+                else if (DateTime.Now > deadline)
+                {
+                    start.Close();
+                }
+            };
+            timer.Start();
+            AppMainScreen main = null;
+            try
+            {
+                main = new AppMainScreen();
+                timer.Dispose();
+                DataGridView grid = Find<DataGridView>(main, "eventsTabEventsGrid");
+                Until(() => Find<DataGridView>(main, "remotesTabRemotesGrid").RowCount == 5, "no login");
+
+                Handle(main, "MenuPanelEvents_Click", null, null);
+                Until(() => grid.RowCount == 100, "no events");
+                Assert.Equal(Day(2024, 9, 8), grid.Rows[0].Cells[0].Value);
+                Assert.Equal(Day(2024, 6, 1), grid.Rows[99].Cells[0].Value);
+                Assert.EndsWith("[ 100+ ]", Find<Label>(main, "headerLabel").Text);
+
+                // The user scrolls to the end of the list.
+                Handle(main, "EventsTabEventsGrid_Scroll", grid, new ScrollEventArgs(ScrollEventType.SmallIncrement, 99));
+                Until(() => Find<Label>(main, "eventNavLabel").Text == "1/2", "no full history");
+                Find<Button>(main, "eventNextBT").PerformClick();
+                Assert.Equal(10, grid.RowCount);
+                Assert.Equal(Day(2024, 5, 7), grid.Rows[0].Cells[0].Value);
+                Assert.Equal(Day(2024, 5, 2), grid.Rows[9].Cells[0].Value);
+                Find<Button>(main, "eventPrevBT").PerformClick();
+                Assert.Equal(Day(2024, 9, 8), grid.Rows[0].Cells[0].Value);
+                Find<TextBox>(main, "eventNavTB").Text = "2";
+                Handle(main, "eventNavTB_KeyDown", Find<TextBox>(main, "eventNavTB"), new KeyEventArgs(Keys.Return));
+                Assert.Equal(10, grid.RowCount);
+            }
+            finally
+            {
+                timer.Dispose();
+                main?.Close();
+                main?.Dispose();
+                Settings.Default.Debug_console = console;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+                CultureInfo.DefaultThreadCurrentUICulture = defaultUiCulture;
+            }
         }
     }
 }

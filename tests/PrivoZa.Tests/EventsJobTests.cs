@@ -69,12 +69,15 @@ namespace PrivoZa.Tests
             screen.WaitFor(nameof(Recorder.UpdateRemotesSheet));
         }
 
-        /// <summary>Runs a request of the events section and waits for the sheet it refreshes.</summary>
-        void Sheet(Action request)
+        /// <summary>
+        /// Runs a request of the events section and waits for the sheets it refreshes: a filter
+        /// run before the whole history is loaded refreshes it twice, once loaded and once filtered.
+        /// </summary>
+        void Sheet(Action request, int sheets = 1)
         {
             screen.Clear();
             request();
-            screen.WaitFor(nameof(Recorder.UpdateEventsSheet));
+            Assert.True(SpinWait.SpinUntil(() => screen.Calls(nameof(Recorder.UpdateEventsSheet)).Count >= sheets, 15000), "no events sheet");
         }
 
         List<int> Shown() => presenter.GetEventsPage(1, 0).Select(e => e.record).ToList();
@@ -83,42 +86,13 @@ namespace PrivoZa.Tests
             new[] { added, unknown, receiver, lowBattery, dateRange };
 
         [Fact]
-        public void OpeningEventsShowsTheLast100WithTheirDescriptions()
-        {
-            UseReceiverWith110Events();
-            ConnectAndSync();
-
-            Sheet(presenter.FromEventsTab_NeedPreliminarySynchro);
-
-            Assert.Equal(Enumerable.Range(11, 100), Shown());
-            Assert.Equal(true, screen.Calls(nameof(Recorder.SetSynchroTypeFlag)).Last()[0]);
-            // The remote's description and the names of the outputs it switched.
-            string description = presenter.GetEventsPage(1, 1).Single().description;
-            Assert.Contains("\"Pilot Jan\"", description);
-            Assert.Contains("Brama - ", description);
-        }
-
-        [Fact]
-        public void ScrollingToTheEndLoadsTheWholeHistory()
-        {
-            UseReceiverWith110Events();
-            ConnectAndSync();
-            Sheet(presenter.FromEventsTab_NeedPreliminarySynchro);
-
-            Sheet(presenter.FromEventsTab_NeedFullSynchro);
-
-            Assert.Equal(Enumerable.Range(1, 110), Shown());
-            Assert.Equal(false, screen.Calls(nameof(Recorder.SetSynchroTypeFlag)).Last()[0]);
-        }
-
-        [Fact]
         public void EventsAreFilteredByTextKindAndDateAndShownAllAgainWhenCleared()
         {
             ConnectAndSync();
             DateTime start = new DateTime(2024, 5, 3), end = new DateTime(2024, 5, 5);
 
             // The filter first loads the whole history.
-            Sheet(() => presenter.FromEventsTab_FilterEvents("pilot jan", start, end, Kinds(true, true, true)));
+            Sheet(() => presenter.FromEventsTab_FilterEvents("pilot jan", start, end, Kinds(true, true, true)), 2);
             Assert.Equal(new[] { 4 }, Shown());
             Assert.Equal(true, screen.Calls(nameof(Recorder.SetEventsFilterIndicator)).Last()[0]);
 
@@ -145,7 +119,7 @@ namespace PrivoZa.Tests
         public void PrintWritesThePreviewOfTheShownEvents()
         {
             ConnectAndSync();
-            Sheet(() => presenter.FromEventsTab_FilterEvents("pilot jan", DateTime.MinValue, DateTime.MaxValue, Kinds(true, true, true)));
+            Sheet(() => presenter.FromEventsTab_FilterEvents("pilot jan", DateTime.MinValue, DateTime.MaxValue, Kinds(true, true, true)), 2);
             string preview = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Privoza\\preview\\preview.html";
             byte[] before = File.Exists(preview) ? File.ReadAllBytes(preview) : null;
             try
@@ -170,7 +144,7 @@ namespace PrivoZa.Tests
         public void ExportWritesTheShownEventsAndWarnsWhenItCannot()
         {
             ConnectAndSync();
-            Sheet(() => presenter.FromEventsTab_FilterEvents("pilot jan", DateTime.MinValue, DateTime.MaxValue, Kinds(true, true, true)));
+            Sheet(() => presenter.FromEventsTab_FilterEvents("pilot jan", DateTime.MinValue, DateTime.MaxValue, Kinds(true, true, true)), 2);
             string path = Path.Combine(dir, "events.csv");
 
             presenter.FromEventsTab_ExportEvents(path);
@@ -196,18 +170,6 @@ namespace PrivoZa.Tests
             Assert.Contains(screen.Calls(nameof(Recorder.ShowTestMessage)), a => ((string)a[0]).Contains("&40FF=0S0"));
         }
 
-        [Fact]
-        public void ALinkThatDropsGivesTheWarningAndTheStartWindow()
-        {
-            ConnectAndSync();
-            screen.Clear();
-
-            SimulatedReceiver.DropLinks();
-
-            Assert.Equal(MessageManager.GetMessage(EMaxMessages.NO_CONNECTION), screen.WaitFor(nameof(Recorder.ShowWarningMessage))[0]);
-            screen.WaitFor(nameof(Recorder.ShowStartScreen));
-        }
-
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
         static void Handle(Form form, string handler, params object[] args) =>
@@ -229,32 +191,37 @@ namespace PrivoZa.Tests
         static string Day(int year, int month, int day) => new DateTime(year, month, day).ToShortDateString();
 
         /// <summary>
-        /// The program from its start (needs a display): the user logs in to a receiver with 110
-        /// events, opens EVENTS, scrolls to the end of the list and pages.
+        /// Starts the program (needs a display) and logs in to the receiver as a user does; then
+        /// runs the test on the main window. Each tick of the window's timer, also while a modal
+        /// window is open, the main window's open dialogs are handed to answer.
         /// </summary>
-        [Fact]
-        public void TheEventsWindowShowsTheLast100NewestFirstThenPagesThroughTheWholeHistory()
+        void OnMainWindow(Action<AppMainScreen> test, Action<Form> answer = null)
         {
-            UseReceiverWith110Events();
             bool console = Settings.Default.Debug_console;
             CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture, defaultUiCulture = CultureInfo.DefaultThreadCurrentUICulture;
             Settings.Default.Debug_console = false;
             DateTime deadline = DateTime.Now.AddSeconds(20);
-            bool searched = false;
+            bool searched = false, loggedIn = false;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
-                if (start == null)
-                    return;
-                ListBox found = Find<ListBox>(start, "resultsList");
-                if (!searched)
+                if (loggedIn)
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !(f is AppMainScreen)).ToList())
+                        answer?.Invoke(dialog);
+                }
+                else if (start == null)
+                {
+                }
+                else if (!searched)
                 {
                     searched = true;
                     Find<Button>(start, "searchButton").PerformClick();
                 }
-                else if (found.Items.Count > 0 && found.SelectedIndex < 0)
+                else if (Find<ListBox>(start, "resultsList").Items.Count > 0 && Find<ListBox>(start, "resultsList").SelectedIndex < 0)
                 {
+                    ListBox found = Find<ListBox>(start, "resultsList");
                     found.SelectedIndex = 0;
                     typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(found, new object[] { EventArgs.Empty });
                     Find<TextBox>(start, "pinBox").Text = "1234";
@@ -270,15 +237,39 @@ namespace PrivoZa.Tests
             try
             {
                 main = new AppMainScreen();
-                timer.Dispose();
-                DataGridView grid = Find<DataGridView>(main, "eventsTabEventsGrid");
+                loggedIn = true;
                 Until(() => Find<DataGridView>(main, "remotesTabRemotesGrid").RowCount == 5, "no login");
+                test(main);
+            }
+            finally
+            {
+                timer.Dispose();
+                if (main != null && !main.IsDisposed)
+                {
+                    main.Close();
+                    main.Dispose();
+                }
+                Settings.Default.Debug_console = console;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+                CultureInfo.DefaultThreadCurrentUICulture = defaultUiCulture;
+            }
+        }
 
+        [Fact]
+        public void TheEventsWindowShowsTheLast100NewestFirstThenPagesThroughTheWholeHistory()
+        {
+            UseReceiverWith110Events();
+            OnMainWindow(main =>
+            {
+                DataGridView grid = Find<DataGridView>(main, "eventsTabEventsGrid");
                 Handle(main, "MenuPanelEvents_Click", null, null);
                 Until(() => grid.RowCount == 100, "no events");
                 Assert.Equal(Day(2024, 9, 8), grid.Rows[0].Cells[0].Value);
                 Assert.Equal(Day(2024, 6, 1), grid.Rows[99].Cells[0].Value);
                 Assert.EndsWith("[ 100+ ]", Find<Label>(main, "headerLabel").Text);
+                // The remote's description and the name of the output it switched.
+                Assert.Contains("\"Pilot Jan\"", (string)grid.Rows[0].Cells[2].Value);
+                Assert.Contains("Brama - ", (string)grid.Rows[0].Cells[2].Value);
 
                 // The user scrolls to the end of the list.
                 Handle(main, "EventsTabEventsGrid_Scroll", grid, new ScrollEventArgs(ScrollEventType.SmallIncrement, 99));
@@ -292,16 +283,36 @@ namespace PrivoZa.Tests
                 Find<TextBox>(main, "eventNavTB").Text = "2";
                 Handle(main, "eventNavTB_KeyDown", Find<TextBox>(main, "eventNavTB"), new KeyEventArgs(Keys.Return));
                 Assert.Equal(10, grid.RowCount);
-            }
-            finally
+            });
+        }
+
+        [Fact]
+        public void ALinkThatDropsGivesTheWarningAndTheStartWindow()
+        {
+            string warning = null;
+            bool startShown = false;
+
+            // The user reads the warning and closes it; the start window then opens, and the user closes it too.
+            OnMainWindow(main =>
             {
-                timer.Dispose();
-                main?.Close();
-                main?.Dispose();
-                Settings.Default.Debug_console = console;
-                Thread.CurrentThread.CurrentUICulture = uiCulture;
-                CultureInfo.DefaultThreadCurrentUICulture = defaultUiCulture;
-            }
+                SimulatedReceiver.DropLinks();
+                Until(() => startShown || main.IsDisposed, "no start window");
+            }, dialog =>
+            {
+                if (dialog is WarningWindow)
+                {
+                    warning = Find<Label>(dialog, "messageLabel").Text;
+                    dialog.Close();
+                }
+                else if (dialog is AppStartWindow && dialog.Visible)
+                {
+                    startShown = true;
+                    dialog.Close();
+                }
+            });
+
+            Assert.Equal(MessageManager.GetMessage(EMaxMessages.NO_CONNECTION), warning);
+            Assert.True(startShown);
         }
     }
 }

@@ -4767,6 +4767,7 @@ namespace PrivoZa.Presentation
                 if (!operationFromStartScreen)
                 {
                     mainView.ShowWarningMessage(ViewHelper.MessageManager.GetMessage(EMaxMessages.NO_CONNECTION), true);
+                    FromDisconnectTab_DisconnectDevice(false);
                 }
             }
         }
@@ -4811,7 +4812,6 @@ namespace PrivoZa.Presentation
                 deviceManager.Send_data_to_device(deviceAddress, UniRenlabexManager.SetDataInBuffer(PrivozaRequests.FetchAuthority(pinValue)), this);
                 lastSendedFrame = PrivozaRequests.FetchAuthority(pinValue);
                 mainView.ShowTestMessage("Wysyłam: " + lastSendedFrame);
-
             }
         }
 

@@ -2799,6 +2799,7 @@ namespace PrivoZa.Presentation
                                         pinUpdateInProgress = false;
                                         communicationInProgress = false;
                                         mainView.ShowNewPinValue(pinToUpdate);
+                                        pinValue = pinToUpdate;
                                     }
 
                                     if (updateRemeberedPin)
@@ -3645,6 +3646,7 @@ namespace PrivoZa.Presentation
                                         mainView.ClearEventsSheet();
                                         receiversControllers.Clear();
                                         receiversEvents.Clear();
+                                        pinValue = 0;
                                         if (memoryManager.CheckForDeviceExist(deviceAddress))
                                         {
                                             if (memoryManager.UpdateDeviceOnList(deviceAddress, 0, deviceName))

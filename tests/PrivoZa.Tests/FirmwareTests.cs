@@ -173,6 +173,20 @@ namespace PrivoZa.Tests
         }
 
         [Fact]
+        public void UpdateAfterAPinChangeLogsInAgainWithTheNewPin()
+        {
+            ConnectAndSync();
+            presenter.FromConfigurationTab_SetNewPin("0042");
+            screen.WaitFor(nameof(Recorder.ShowNewPinValue));
+            screen.Clear();
+
+            presenter.FromConfigurationTab_UpdateFirmware(Path.Combine(web.Root, "firmware", "privoza", "privoza_868_v0106.zip"));
+
+            // The reconnect after the restart logs in with the PIN set in this session.
+            screen.WaitFor(nameof(Recorder.UpdateRemotesSheet), 30000);
+        }
+
+        [Fact]
         public void UpdateWithoutThePartOfTheOtherPartitionSendsNothing()
         {
             // The receiver runs on partition 1, so it takes part2; this zip holds part1 alone.

@@ -4811,11 +4811,10 @@ namespace PrivoZa.Presentation
                 }
 
                 communicationInProgress = true;
+                StartTimeoutTimer();
                 deviceManager.Send_data_to_device(deviceAddress, UniRenlabexManager.SetDataInBuffer(PrivozaRequests.FetchAuthority(pinValue)), this);
                 lastSendedFrame = PrivozaRequests.FetchAuthority(pinValue);
                 mainView.ShowTestMessage("Wysyłam: " + lastSendedFrame);
-
-                StartTimeoutTimer();
             }
         }
 

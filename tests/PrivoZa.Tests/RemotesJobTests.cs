@@ -4,9 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Helpers;
 using PrivoZa.Presentation;
+using PrivoZa.Properties;
 using PrivoZa.Stubs;
 using PrivoZa.ViewHelper;
 using Xunit;
@@ -374,6 +376,79 @@ namespace PrivoZa.Tests
             Assert.Contains("Hex biuro", page);
             Assert.Contains("Hex magazyn", page);
             Assert.DoesNotContain("Pilot Jan", page);
+        }
+        static T Field<T>(AppMainScreen main, string name) => (T)typeof(AppMainScreen).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+
+        static void Handler(AppMainScreen main, string name, params object[] args) =>
+            typeof(AppMainScreen).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, args);
+
+        // J8: the main window on a backup file with 105 remotes, one page holding 100.
+        [Fact]
+        public void RemotesPageMovesAndRowAndHeaderClicksSelectAndDeselect()
+        {
+            string rrf = Path.Combine(dir, "many.RRF");
+            string mbd = Path.Combine(dir, "many.mbd");
+            File.WriteAllLines(rrf, Enumerable.Range(1, 105).Select(n => "&3001=" + n.ToString("X") + "&3002=1&3003=" + (0xC0000 + n).ToString("X") + "&3004=Pilot " + n + "&3005=@&3006=0101C02@03@04@&30FF"));
+            Recorder fileScreen = new Recorder();
+            StartPresenter file = OnFile(fileScreen, mbd, true);
+            file.FromRemotesTab_ImportRemotes(rrf);
+            fileScreen.WaitFor(nameof(Recorder.AddRemoteControllerPerformLayout));
+            file.FromRemoteEditTab_SaveRemotes(-1, -1);
+
+            bool console = Settings.Default.Debug_console;
+            Settings.Default.Debug_console = false;
+            bool answered = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
+                if (start == null || answered)
+                    return;
+                answered = true;
+                IStartPresenter p = (IStartPresenter)typeof(AppStartWindow).GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(start);
+                p.FromStartView_LoadFile(mbd, false);
+            };
+            timer.Start();
+            AppMainScreen main = null;
+            try
+            {
+                main = new AppMainScreen();
+                timer.Dispose();
+                DataGridView grid = (DataGridView)main.Controls.Find("remotesTabRemotesGrid", true)[0];
+                TextBox page = (TextBox)main.Controls.Find("remoteNavTB", true)[0];
+                Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return grid.Rows.Count == 100; }, 10000), "first page not shown");
+
+                ((Button)main.Controls.Find("remoteNextBT", true)[0]).PerformClick();
+                Assert.Equal(new[] { "101", "102", "103", "104", "105" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                ((Button)main.Controls.Find("remotePrevBT", true)[0]).PerformClick();
+                Assert.Equal("1", grid.Rows[0].Cells[1].Value.ToString());
+                Assert.Equal(100, grid.Rows.Count);
+                page.Text = "2";
+                Handler(main, "remoteNavTB_KeyDown", page, new KeyEventArgs(Keys.Return));
+                Assert.Equal(5, grid.Rows.Count);
+
+                HashSet<int> selected = Field<HashSet<int>>(main, "selectedRemoteRows");
+                Handler(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(3, 1));
+                Handler(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(0, 3));
+                Assert.Equal(new[] { 102, 104 }, selected.OrderBy(r => r));
+                Handler(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(0, 1));
+                Assert.Equal(new[] { 104 }, selected);
+                Handler(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
+                Assert.Equal(new[] { 101 }, selected);
+
+                DataGridView header = (DataGridView)main.Controls.Find("remotesTabRemotesHeaderGrid", true)[0];
+                Handler(main, "RemotesTabRemotesHeaderGrid_CellClick", header, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(105, selected.Count);
+                Handler(main, "RemotesTabRemotesHeaderGrid_CellClick", header, new DataGridViewCellEventArgs(0, 0));
+                Assert.Empty(selected);
+            }
+            finally
+            {
+                timer.Dispose();
+                main?.Close();
+                main?.Dispose();
+                Settings.Default.Debug_console = console;
+            }
         }
     }
 }

@@ -26,6 +26,7 @@ namespace PrivoZa.Tests
 
         readonly string dir = Path.Combine(Path.GetTempPath(), "PrivoZa.Tests." + Path.GetRandomFileName());
         readonly Recorder screen = new Recorder();
+        readonly string pressFile = Environment.GetEnvironmentVariable(SimulatedReceiver.PRESS_FILE_VARIABLE);
         StartPresenter presenter;
 
         public RemotesJobTests()
@@ -34,21 +35,19 @@ namespace PrivoZa.Tests
             // Presses come from the tests alone, not from the machine's shared press file.
             Environment.SetEnvironmentVariable(SimulatedReceiver.PRESS_FILE_VARIABLE, Path.Combine(dir, "press.txt"));
             SampleReceiver.Use();
-            // The stand-in delivers notifications on pool threads; timers of earlier presenters
-            // must not hold them back past the login timeout.
-            ThreadPool.SetMinThreads(32, 32);
         }
 
         public void Dispose()
         {
             if (presenter != null) Disconnect();
+            Environment.SetEnvironmentVariable(SimulatedReceiver.PRESS_FILE_VARIABLE, pressFile);
             Directory.Delete(dir, true);
         }
 
         /// <summary>
-        /// A presenter logged in to the sample receiver, its remotes read. A login that gets no
-        /// answer (it happens now and then to a new connection after an earlier one in the same
-        /// process) is tried once more.
+        /// A presenter logged in to the sample receiver, its remotes read. A login that times out
+        /// (seen now and then on a new connection after an earlier one in the same process) is
+        /// tried once more: these tests are about the remotes, not the login.
         /// </summary>
         void Connect()
         {

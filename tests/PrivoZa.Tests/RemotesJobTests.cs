@@ -173,10 +173,15 @@ namespace PrivoZa.Tests
             presenter.FromRemoteEditTab_UpdateControllerBinding(3, 2, 0);
             presenter.FromRemoteEditTab_UpdateControllerEnablesBle(4, 1);
             presenter.FromAddRemoteTab_UpdateControllerDescription("2", "Pilot Ania");
+            presenter.FromAddRemoteTab_ChangeControllerPosition("2");
+            presenter.Set_selected_position_number(8);
             presenter.FromRemoteEditTab_SaveRemotes(1, 1);
             WaitForTransfer();
 
-            PrivozaRemoteRecord stored = Stored().Single(r => r.record == 2);
+            // Moved: the old record is deleted, then the new one written.
+            Assert.True(SpinWait.SpinUntil(() => Stored().Any(r => r.record == 8), 5000), "not written");
+            Assert.DoesNotContain(2, Stored().Select(r => r.record));
+            PrivozaRemoteRecord stored = Stored().Single(r => r.record == 8);
             Assert.Equal("Pilot Ania", stored.description);
             Assert.True(stored.remoteAddingLock && stored.administrativeLock);
             Assert.Equal("1:3,0,0,0 2:0,3,0,0 3:0,0,0,2 4:0,0,0,3+", Bindings(stored));

@@ -190,6 +190,7 @@ namespace PrivoZa
             reTabAlwaysOnModeButton.Text = Properties.Messages.Tylko_zalacz.ToUpper();
             reTabAlwaysOffModeButton.Text = Properties.Messages.Tylko_wylacz.ToUpper();
             reTabLaunchModeButton.Text = Properties.Messages.Wyzwol.ToUpper();
+            reTabNotChangeButton.Text = Properties.Messages.Bez_zmian.ToUpper();
             reTabRemoteAddingPrimaryLabel.Text = Properties.Messages.Wlacz_funkcje_zdalnego_dopisywania_dla_tego_pilota;
             reTabRemoteAddingSecondaryLabel.Text = Properties.Messages.Wlaczaj_funkcje_zdalnego_dopisywania_w_pilotach_dopisanych_przez_tego_pilota;
             reTabCancelButton.Text = Properties.Messages.Anuluj.ToUpper();

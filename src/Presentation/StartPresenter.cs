@@ -266,7 +266,7 @@ namespace PrivoZa.Presentation
         /// </summary>
         public async void FromTerminalTab_GenerateBckupFile(int count, int radioType)
         {
-            string filePath = System.Environment.CurrentDirectory + "\\test_";
+            string filePath = System.IO.Path.Combine(System.Environment.CurrentDirectory, "test_");
             if (radioType == 0) filePath += "868_" + count.ToString() + ".mbd";
             else filePath += "433_" + count.ToString() + ".mbd";
             

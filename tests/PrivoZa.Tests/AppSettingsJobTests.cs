@@ -39,6 +39,9 @@ namespace PrivoZa.Tests
             SampleReceiver.Use();
             Directory.CreateDirectory(dir);
             remembered = File.Exists(rememberedFile) ? File.ReadAllBytes(rememberedFile) : null;
+            // No receiver is remembered (one with another PIN would connect at once).
+            if (remembered != null)
+                File.Delete(rememberedFile);
             Settings.Default.Debug_console = false;
         }
 
@@ -253,8 +256,6 @@ namespace PrivoZa.Tests
         [Fact]
         public void RememberedReceiverIsListedAndConnectsWithItsPin()
         {
-            if (File.Exists(rememberedFile))
-                File.Delete(rememberedFile);
             Recorder first = new Recorder();
             StartPresenter p = Connected(first, true);
             Assert.Equal(new[] { "Brama wjazdowa, C44F3312A07E" }, ((List<PrivoZa.Entity.MaxData.RenlabexDevice>)first.WaitFor(nameof(Recorder.ShowRememberedList))[0]).Select(d => d.ToString()));
@@ -274,8 +275,6 @@ namespace PrivoZa.Tests
         [Fact]
         public void DeleteAfterConfirmRemovesTheChosenReceiver()
         {
-            if (File.Exists(rememberedFile))
-                File.Delete(rememberedFile);
             AppMainScreen main = StartMain(Receiver(true));
             DataGridView grid = Find<DataGridView>(main, "appSettingsTabRememberedDevsGrid");
             Pump(() => grid.Rows.Count == 1, "the remembered list");

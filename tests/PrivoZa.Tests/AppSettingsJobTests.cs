@@ -36,6 +36,8 @@ namespace PrivoZa.Tests
 
         public AppSettingsJobTests()
         {
+            // The protocol parsers are shared: let a link closed by the test before go quiet.
+            Thread.Sleep(500);
             SampleReceiver.Use();
             Directory.CreateDirectory(dir);
             remembered = File.Exists(rememberedFile) ? File.ReadAllBytes(rememberedFile) : null;
@@ -345,6 +347,8 @@ namespace PrivoZa.Tests
             AppIndexMessage prompt = Application.OpenForms.OfType<AppIndexMessage>().First();
             prompt.Invoke(new Action(() => Find<Button>(prompt, "noButton").PerformClick()));
             Pump(() => !Application.OpenForms.OfType<AppIndexMessage>().Any(), "the prompt closing");
+            DateTime later = DateTime.Now.AddSeconds(3);
+            Pump(() => DateTime.Now > later, "");
 
             Assert.True((bool)Field(p, "deviceIsConnected"));
             Assert.True(Find<Panel>(main, "panelRemotes").Visible);

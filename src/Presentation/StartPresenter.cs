@@ -2419,7 +2419,7 @@ namespace PrivoZa.Presentation
                         mainView.ShowWarningMessage(ViewHelper.MessageManager.GetMessage(EMaxMessages.DATA_ERROR), true);
                     }
                 }
-                await Task.Run(() => { backupManager.SaveBackupData(backupManager.GetCurrentPath(), receiverData, false); });
+                if (offlineWork) await Task.Run(() => { backupManager.SaveBackupData(backupManager.GetCurrentPath(), fileData, true); });
                 mainView.ShowBackupCopyPath(true, filePath);
             }
         }

@@ -790,6 +790,9 @@ namespace PrivoZa
 							}
 							break;
 					}
+					// The Text assignments above raise TextChanged before the baseline is updated; checking
+					// again against the new baseline clears that, so the next channel is not skipped.
+					ShowOutChannelsTabSaveButtons(CheckOutChannelsTabForChanges());
 				}
 				catch (Exception f)
 				{

@@ -2,9 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Globalization;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
+using System.Windows.Forms;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Presentation;
+using PrivoZa.Properties;
 using PrivoZa.ViewHelper;
 using Xunit;
 
@@ -20,7 +25,7 @@ namespace PrivoZa.Tests
         static readonly uint[] SampleSerials = { 0x1234ABCD, 0x1234ABCE, 0x2A3B4C5D, 0x5E6F7081, 0x5E6F7082 };
 
         /// <summary>A backup copy with all three parts, none of them like the sample receiver's.</summary>
-        const string Copy = "<?xml version=\"1.0\" ?><Backup>" +
+        internal const string Copy = "<?xml version=\"1.0\" ?><Backup>" +
             "<Basic><Serial>987654321</Serial><Name><![CDATA[Brama z kopii]]></Name><Galactic>1A2B</Galactic><Global_lock>Yes</Global_lock>" +
             "<Auto_time_change>No</Auto_time_change><Auto_ble_off>No</Auto_ble_off><Firmware_version>1.05</Firmware_version></Basic>" +
             "<Output><Number>1</Number><Description><![CDATA[Wjazd]]></Description><Mode>Bistable</Mode><Activation_time>10</Activation_time><Remember_state>Yes</Remember_state><Double_press>No</Double_press></Output>" +
@@ -229,6 +234,248 @@ namespace PrivoZa.Tests
             presenter.FromDisconnectTab_DisconnectDevice(false);
 
             Assert.Single(screen.Calls(nameof(Recorder.ShowStartScreen)));
+        }
+    }
+
+    /// <summary>
+    /// The same jobs where they live in the windows: the main window with its start window, on a
+    /// backup file or the sample receiver (needs a display). File dialogs cannot be driven here:
+    /// the test hands the presenter the path a dialog would return, as the dialog's handler does.
+    /// </summary>
+    public class BackupWindowTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "PrivoZa.Tests." + Path.GetRandomFileName());
+        readonly bool console = Settings.Default.Debug_console;
+        readonly CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture, defaultUiCulture = CultureInfo.DefaultThreadCurrentUICulture;
+        readonly List<Func<bool>> steps = new List<Func<bool>>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly DateTime deadline = DateTime.Now.AddSeconds(30);
+        Exception error;
+        AppMainScreen main;
+
+        public BackupWindowTests()
+        {
+            SampleReceiver.Use();
+            Directory.CreateDirectory(dir);
+            Settings.Default.Debug_console = false;
+            // The user's steps, one a tick while the windows run; a step that returns false is
+            // tried again at the next tick. A stuck step closes the start window and fails.
+            timer.Tick += (s, e) =>
+            {
+                try
+                {
+                    while (steps.Count > 0 && steps[0]())
+                        steps.RemoveAt(0);
+                    if (steps.Count > 0 && DateTime.Now > deadline)
+                        throw new TimeoutException(steps.Count + " steps left");
+                    WarningWindow unexpected = steps.Count == 0 ? Open<WarningWindow>() : null;
+                    if (unexpected != null)
+                        throw new InvalidOperationException("warning: " + Find<Label>(unexpected, "messageLabel").Text);
+                }
+                catch (Exception ex)
+                {
+                    error = error ?? ex;
+                    steps.Clear();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                        f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            main?.Close();
+            main?.Dispose();
+            Settings.Default.Debug_console = console;
+            Thread.CurrentThread.CurrentUICulture = uiCulture;
+            CultureInfo.DefaultThreadCurrentUICulture = defaultUiCulture;
+            Directory.Delete(dir, true);
+        }
+
+        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+        static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+
+        /// <summary>The user clicks a menu entry of the main window.</summary>
+        void Menu(string label) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<Control>(main, label), new object[] { EventArgs.Empty });
+
+        static IStartPresenter PresenterOf(AppStartWindow start) => (IStartPresenter)typeof(AppStartWindow).GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(start);
+
+        /// <summary>The user works on a file from the start window; path is what the open or save dialog returns.</summary>
+        void WorkOnFile(string path, bool isNew)
+        {
+            steps.Add(() => Open<AppStartWindow>() != null);
+            steps.Add(() => { Find<Button>(Open<AppStartWindow>(), "fileButton").PerformClick(); return true; });
+            steps.Add(() => { PresenterOf(Open<AppStartWindow>()).FromStartView_LoadFile(path, isNew); return true; });
+        }
+
+        /// <summary>The user searches, picks the sample receiver and connects with its PIN (unless it is remembered here).</summary>
+        void ConnectToTheSample()
+        {
+            steps.Add(() => Open<AppStartWindow>() != null);
+            steps.Add(() => { Find<Button>(Open<AppStartWindow>(), "searchButton").PerformClick(); return true; });
+            steps.Add(() =>
+            {
+                ListBox list = Find<ListBox>(Open<AppStartWindow>(), "resultsList");
+                if (list.Items.Count == 0)
+                    return false;
+                list.SelectedIndex = 0;
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                return true;
+            });
+            steps.Add(() =>
+            {
+                AppStartWindow start = Open<AppStartWindow>();
+                if (start != null && Find<Button>(start, "connectButton").Enabled)
+                {
+                    Find<TextBox>(start, "pinBox").Text = "1234";
+                    Find<Button>(start, "connectButton").PerformClick();
+                }
+                return true;
+            });
+        }
+
+        /// <summary>Answers the next modal dialog of type T with its button and keeps its text.</summary>
+        void Answer<T>(string button, Action<string> text) where T : Form
+        {
+            steps.Add(() =>
+            {
+                T dialog = Open<T>();
+                if (dialog == null)
+                    return false;
+                text(Find<Label>(dialog, "messageLabel").Text);
+                Find<Button>(dialog, button).PerformClick();
+                return true;
+            });
+        }
+
+        /// <summary>Runs the window's messages until done holds; fails after 20 s.</summary>
+        void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && error == null)
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("still waiting: " + string.Join(", ", Enumerable.Range(1, 4).Select(n => Find<TextBox>(main, "outTabChName" + n + "Box").Text)) + " " + Find<DataGridView>(main, "remotesTabRemotesGrid").Rows.Count + " " + steps.Count + " " + main.Visible + " " + Find<Control>(main, "outTabSaveButton").Visible);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Rethrow();
+        }
+
+        void Rethrow()
+        {
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        string WriteCopy()
+        {
+            string path = Path.Combine(dir, "copy.mbd");
+            File.WriteAllText(path, BackupJobTests.Copy);
+            return path;
+        }
+
+        void StartOnFile(string path, bool isNew)
+        {
+            WorkOnFile(path, isNew);
+            main = new AppMainScreen();
+            Rethrow();
+        }
+
+        [Fact]
+        public void ExistingFileOpensTheMainWindowWithItsDataAndNoConnectedControls()
+        {
+            StartOnFile(WriteCopy(), false);
+
+            Assert.Equal("Brama z kopii", Find<TextBox>(main, "configTabNameBox").Text);
+            Assert.Equal(new[] { "Wjazd", "Furtka", "Lampa", "Garaż" }, Enumerable.Range(1, 4).Select(n => Find<TextBox>(main, "outTabChName" + n + "Box").Text));
+            Assert.Equal("11112222", Find<DataGridView>(main, "remotesTabRemotesGrid").Rows.Cast<DataGridViewRow>().Single().Cells[2].Value.ToString());
+            Assert.False(Find<Control>(main, "configTabRow1").Visible);
+            Assert.False(Find<Control>(main, "outTabTest1Button").Visible);
+        }
+
+        [Fact]
+        public void BrokenFileShowsTheLoadingErrorAndStaysOnTheStartWindow()
+        {
+            string path = Path.Combine(dir, "broken.mbd");
+            File.WriteAllText(path, "<Backup><Basic>");
+            string shown = null;
+            WorkOnFile(path, false);
+            steps.Add(() => (shown = Find<Label>(Open<AppStartWindow>(), "messageLabel").Text).Length > 0);
+            steps.Add(() => { Open<AppStartWindow>().Close(); return true; });
+
+            main = new AppMainScreen();
+
+            Rethrow();
+            Assert.Equal(MessageManager.GetMessage(EMaxMessages.BACKUP_LOADING_ERROR), shown);
+            Assert.False(main.Visible);
+        }
+    
+        [Fact]
+        public void SaveWithNoPartChosenWarns()
+        {
+            StartOnFile(Path.Combine(dir, "work.mbd"), true);
+            string warning = null;
+            Answer<WarningWindow>("okButton", t => warning = t);
+            Menu("menuLabelFile");
+
+            Find<Button>(main, "fileTabSaveButton").PerformClick();
+
+            Rethrow();
+            Assert.Equal(Messages.Nie_mozna_utworzyc_pliku_kopii_zapasowej + " " + Messages.Nalezy_wybrac_przynajmniej_jeden_rodzaj_danych_jaki_powinien_sie_znalezc_w_pliku_kopii, warning);
+        }
+
+        [Fact]
+        public void OpenedCopyShowsItsPartsAndLoadsThemAfterTheConfirmation()
+        {
+            StartOnFile(Path.Combine(dir, "work.mbd"), true);
+            string path = WriteCopy();
+            Menu("menuLabelFile");
+            IStartPresenter presenter = (IStartPresenter)typeof(AppMainScreen).GetField("startPresenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            // The file the open dialog of fileTabOpenButton returns.
+            presenter.FromFileTab_OpenBackupCopy(path);
+            Assert.Equal(path, Find<TextBox>(main, "fileTabPathBox").Text);
+            Assert.True(new[] { "fileTabLoadRemoteBox", "fileTabLoadOutputsBox", "fileTabLoadConfigBox" }.All(b => Find<Control>(main, b).Visible));
+            bool asked = false;
+            Answer<ConfirmWindow>("yesButton", t => asked = true);
+
+            Find<Button>(main, "fileTabLoadButton").PerformClick();
+
+            Until(() => Find<TextBox>(main, "outTabChName1Box").Text == "Wjazd");
+            Assert.True(asked);
+            Assert.Equal("Brama z kopii", Find<TextBox>(main, "configTabNameBox").Text);
+        }
+
+        [Fact]
+        public void LeavingTheFileReturnsToTheStartWindowAtOnce()
+        {
+            StartOnFile(Path.Combine(dir, "work.mbd"), true);
+            Menu("menuLabelDisconnect");
+            WorkOnFile(WriteCopy(), false);
+
+            Find<Button>(main, "disconnectTabConfirmButton").PerformClick();
+
+            Rethrow();
+            Assert.True(main.Visible);
+            Assert.Equal("Brama z kopii", Find<TextBox>(main, "configTabNameBox").Text);
+            Assert.Equal(1, Find<DataGridView>(main, "remotesTabRemotesGrid").Rows.Count);
+        }
+
+        [Fact]
+        public void OutputsOfTheNextReceiverReplaceAllFourOfTheFile()
+        {
+            StartOnFile(WriteCopy(), false);
+            string[] names = { "Brama", "Furtka", "Oświetlenie", "Garaż" };
+
+            // The outputs the startup synchro of a receiver connected next hands the window.
+            for (int n = 1; n <= 4; n++)
+                main.UpdateOutputChannelProperties(new PrivozaOutputChannelProperties { number = n, name = names[n - 1], mode = 1, activationTime = 50 });
+
+            Assert.Equal(names, Enumerable.Range(1, 4).Select(n => Find<TextBox>(main, "outTabChName" + n + "Box").Text));
+            Assert.False(Find<Control>(main, "outTabSaveButton").Visible);
         }
     }
 }

@@ -268,7 +268,7 @@ namespace PrivoZa
 		/// </summary>
 		public void ShowWaitWindow(bool show, string info)
 		{
-			if (waitPanel.InvokeRequired)
+			if (CheckForInvoke())
 			{
 				Action<bool, string> A = new Action<bool, string>(ShowWaitWindow);
 				Invoke(A, new object[] { show, info });

@@ -721,9 +721,9 @@ namespace PrivoZa
 
         public void ShowConnectionSpeed(bool show)
         {
-            // The label is only used to detect the thread. The panel that holds it is what gets
-            // shown or hidden.
-            if (connectionSpeedLabel.InvokeRequired)
+            // The form detects the thread: the panel's controls have no handle of their own while
+            // it is hidden (file mode), and the panel is what gets shown or hidden.
+            if (InvokeRequired)
             {
                 BoolSetter myMethod = new BoolSetter(ShowConnectionSpeed);
                 Invoke(myMethod, new object[] { show });

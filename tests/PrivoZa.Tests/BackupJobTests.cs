@@ -465,6 +465,26 @@ namespace PrivoZa.Tests
         }
 
         [Fact]
+        public void AfterTheFileTheReceiverConnectsWithItsOwnData()
+        {
+            StartOnFile(WriteCopy(), false);
+            Menu("menuLabelDisconnect");
+            ConnectToTheSample();
+
+            Find<Button>(main, "disconnectTabConfirmButton").PerformClick();
+
+            Until(() => Find<DataGridView>(main, "remotesTabRemotesGrid").Rows.Count == 5 && Find<TextBox>(main, "outTabChName3Box").Text == "Oświetlenie");
+            Assert.True(main.Visible);
+            Assert.False(Find<Control>(main, "outTabSaveButton").Visible);
+            object link = typeof(StartPresenter).GetField("deviceManager", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(typeof(AppMainScreen).GetField("startPresenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main));
+
+            main.Close();
+
+            Assert.False(((PrivoZa.Entity.IDeviceCommunicator)link).Is_connected());
+        }
+
+        [Fact]
         public void OutputsOfTheNextReceiverReplaceAllFourOfTheFile()
         {
             StartOnFile(WriteCopy(), false);

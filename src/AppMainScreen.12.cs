@@ -268,7 +268,7 @@ namespace PrivoZa
 		/// </summary>
 		public void ShowWaitWindow(bool show, string info)
 		{
-			if (waitPanel.InvokeRequired)
+			if (CheckForInvoke())
 			{
 				Action<bool, string> A = new Action<bool, string>(ShowWaitWindow);
 				Invoke(A, new object[] { show, info });
@@ -790,6 +790,9 @@ namespace PrivoZa
 							}
 							break;
 					}
+					// The Text assignments above raise TextChanged before the baseline is updated; checking
+					// again against the new baseline clears that, so the next channel is not skipped.
+					ShowOutChannelsTabSaveButtons(CheckOutChannelsTabForChanges());
 				}
 				catch (Exception f)
 				{

@@ -196,10 +196,7 @@ namespace PrivoZa.Tests
         {
             StartPresenter p = new StartPresenter(screen, screen);
             presenters.Add(p);
-            p.FromStartView_LaunchSearching();
-            screen.WaitFor(nameof(Recorder.AddSearchResultPosition));
-            p.FromStartView_ChooseDevice(0);
-            p.FromStartView_Connect("1234", remember);
+            SampleReceiver.LogIn(p, screen, "1234", remember);
             screen.WaitFor(nameof(Recorder.UpdateRemotesSheet));
             return p;
         }

@@ -62,10 +62,7 @@ namespace PrivoZa.Tests
 
         void ConnectAndSync()
         {
-            presenter.FromStartView_LaunchSearching();
-            screen.WaitFor(nameof(Recorder.AddSearchResultPosition));
-            presenter.FromStartView_ChooseDevice(0);
-            presenter.FromStartView_Connect("1234", false);
+            SampleReceiver.LogIn(presenter, screen);
             screen.WaitFor(nameof(Recorder.UpdateRemotesSheet));
         }
 

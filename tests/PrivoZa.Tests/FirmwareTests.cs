@@ -106,10 +106,7 @@ namespace PrivoZa.Tests
         /// <summary>Search, pick the sample receiver, log in and wait for the web check.</summary>
         void ConnectAndSync()
         {
-            presenter.FromStartView_LaunchSearching();
-            screen.WaitFor(nameof(Recorder.AddSearchResultPosition));
-            presenter.FromStartView_ChooseDevice(0);
-            presenter.FromStartView_Connect("1234", false);
+            SampleReceiver.LogIn(presenter, screen);
             screen.WaitFor(nameof(Recorder.UpdateRemotesSheet));
             screen.WaitFor(nameof(Recorder.ShowAvailableVersion));
         }

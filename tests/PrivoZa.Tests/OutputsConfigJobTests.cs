@@ -57,18 +57,9 @@ namespace PrivoZa.Tests
             }
         }
 
-        /// <summary>Search, pick the sample receiver and log in, as the start window does.</summary>
-        static void Connect(StartPresenter p, Recorder s, string pin, bool remember = false)
-        {
-            p.FromStartView_LaunchSearching();
-            s.WaitFor(nameof(Recorder.AddSearchResultPosition));
-            p.FromStartView_ChooseDevice(0);
-            p.FromStartView_Connect(pin, remember);
-        }
-
         void ConnectAndSync(bool remember = false)
         {
-            Connect(presenter, screen, "1234", remember);
+            SampleReceiver.LogIn(presenter, screen, "1234", remember);
             screen.WaitFor(nameof(Recorder.UpdateRemotesSheet));
             screen.Clear();
         }
@@ -88,7 +79,7 @@ namespace PrivoZa.Tests
             {
                 if (pin != null)
                 {
-                    Connect(p, again, pin);
+                    SampleReceiver.LogIn(p, again, pin);
                 }
                 else
                 {

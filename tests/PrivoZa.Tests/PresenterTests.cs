@@ -37,18 +37,9 @@ namespace PrivoZa.Tests
             Directory.Delete(dir, true);
         }
 
-        /// <summary>Search, pick the sample receiver and log in, as the start window does.</summary>
-        void Connect(string pin)
-        {
-            presenter.FromStartView_LaunchSearching();
-            screen.WaitFor(nameof(Recorder.AddSearchResultPosition));
-            presenter.FromStartView_ChooseDevice(0);
-            presenter.FromStartView_Connect(pin, false);
-        }
-
         void ConnectAndSync()
         {
-            Connect("1234");
+            SampleReceiver.LogIn(presenter, screen);
             screen.WaitFor(nameof(Recorder.UpdateRemotesSheet));
         }
 
@@ -92,7 +83,7 @@ namespace PrivoZa.Tests
         [Fact]
         public void WrongPinIsReportedWithTheReceiversAttemptsLeft()
         {
-            Connect("0000");
+            SampleReceiver.LogIn(presenter, screen, "0000");
 
             Assert.Equal(new object[] { 4, 30, 2 }, screen.WaitFor(nameof(Recorder.ShowPinValidationMessage)));
             Assert.Empty(screen.Calls(nameof(Recorder.ShowMainMenu)));

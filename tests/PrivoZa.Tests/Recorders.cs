@@ -6,6 +6,7 @@ using System.Threading;
 using PrivoZa.Entity;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Helpers;
+using PrivoZa.Presentation;
 using PrivoZa.Stubs;
 using PrivoZa.ViewHelper;
 
@@ -150,6 +151,15 @@ namespace PrivoZa.Tests
             SimulatedReceiver.Reload();
             UniRenlabexManager.ParseTR(new byte[0], true);
             UniRenlabexManager.ParseAPP("", true);
+        }
+
+        /// <summary>Search, pick the sample receiver and log in, as the start window does.</summary>
+        public static void LogIn(StartPresenter p, Recorder s, string pin = "1234", bool remember = false)
+        {
+            p.FromStartView_LaunchSearching();
+            s.WaitFor(nameof(Recorder.AddSearchResultPosition));
+            p.FromStartView_ChooseDevice(0);
+            p.FromStartView_Connect(pin, remember);
         }
     }
 }

@@ -173,7 +173,7 @@ namespace PrivoZa
 		/// </summary>
 		public void ResetEventsFilter()
 		{
-			if (eventsTabSearchBox.InvokeRequired)
+			if (InvokeRequired)
 			{
 				Action A = new Action(ResetEventsFilter);
 				Invoke(A, new object[] { });
@@ -226,7 +226,7 @@ namespace PrivoZa
 
 		public void ResetControllersFilter()
 		{
-			if (remotesTabSearchBox.InvokeRequired)
+			if (InvokeRequired)
 			{
 				Action A = new Action(ResetControllersFilter);
 				Invoke(A, new object[] { });
@@ -244,7 +244,7 @@ namespace PrivoZa
 			// This check runs before marshalling, so dropped messages never cost an Invoke.
 			if (formLoaded && terminalActive)
 			{
-				if (terminalBox.InvokeRequired)
+				if (InvokeRequired)
 				{
 					Action<string> A = new Action<string>(ShowTestMessage);
 					Invoke(A, new object[] { message });
@@ -331,40 +331,18 @@ namespace PrivoZa
 		}
 
 		/// <summary>
-		/// Returns true if any one of the controls toggled by ShowWaitWindow needs marshalling to
-		/// the UI thread.
+		/// Returns true when the form, and so every control toggled by ShowWaitWindow, needs
+		/// marshalling to the UI thread. Under Mono a control without a handle answers false on every
+		/// thread, so the form decides.
 		/// </summary>
 		private bool CheckForInvoke()
 		{
-			bool result = false;
-			int check = 0;
-
-			if (waitPanel.InvokeRequired) check++;
-			if (panelSettings.InvokeRequired) check++;
-			if (panelOutputs.InvokeRequired) check++;
-			if (panelRemotes.InvokeRequired) check++;
-			if (panelEvents.InvokeRequired) check++;
-			if (panelFile.InvokeRequired) check++;
-			if (panelDisconnect.InvokeRequired) check++;
-			if (panelRemoteEdition.InvokeRequired) check++;
-			if (panelAddRemote.InvokeRequired) check++;
-			if (panelAppSettings.InvokeRequired) check++;
-			if (panelPreview.InvokeRequired) check++;
-
-			if (menuPanel.InvokeRequired) check++;
-			if (appSettingsButton.InvokeRequired) check++;
-			if (langPlButton.InvokeRequired) check++;
-			if (langDeButton.InvokeRequired) check++;
-			if (langEnButton.InvokeRequired) check++;
-
-			if (check > 0) result = true;
-
-			return result;
+			return InvokeRequired;
 		}
 
 		public void UpdateWaitWindow(string message)
 		{
-			if (waitInfoMessage.InvokeRequired)
+			if (InvokeRequired)
 			{
 				StringSetter A = new StringSetter(UpdateWaitWindow);
 				Invoke(A, new object[] { message });
@@ -381,7 +359,7 @@ namespace PrivoZa
 		/// </summary>
 		public void SetReceiverIndicator(int sysId, int devId)
 		{
-			if (systemLabel.InvokeRequired)
+			if (InvokeRequired)
 			{
 				Action<int, int> A = new Action<int, int>(SetReceiverIndicator);
 				Invoke(A, new object[] { sysId, devId });
@@ -462,7 +440,7 @@ namespace PrivoZa
 
 		public void UpdateBasicSettings(PrivozaBasicProperties settings, bool offline = false)
 		{       
-			if (configTabSerialLabel.InvokeRequired)
+			if (InvokeRequired)
 			{
 				BasicSettingsSetter B = new BasicSettingsSetter(UpdateBasicSettings);
 				Invoke(B, new object[] { settings, offline });
@@ -565,7 +543,7 @@ namespace PrivoZa
 
 		public void ShowGCodeWarning(bool show, string message)
 		{
-			if (configTabGCodeHintBox.InvokeRequired)
+			if (InvokeRequired)
 			{
 				BoolStringSetter A = new BoolStringSetter(ShowGCodeWarning);
 				Invoke(A, new object[] { show, message });
@@ -582,7 +560,7 @@ namespace PrivoZa
 		/// </summary>
 		public void UpdateOutputChannelProperties(PrivozaOutputChannelProperties outputProperties)
 		{
-			if (outTabChNum1Label.InvokeRequired)
+			if (InvokeRequired)
 			{
 				OutputSettingsSetter O = new OutputSettingsSetter(UpdateOutputChannelProperties);
 				Invoke(O, new object[] { outputProperties });
@@ -803,7 +781,7 @@ namespace PrivoZa
 
 		public void UpdateRemoteRecord()
 		{
-			if (remotesTabRemotesGrid.InvokeRequired)
+			if (InvokeRequired)
 			{
 				Action A = new Action(UpdateRemoteRecord);
 				Invoke(A, new object[] { });
@@ -870,7 +848,7 @@ namespace PrivoZa
 
 		public void ShowNewPinValue(int pin)
 		{
-			if (configTabPinBox.InvokeRequired)
+			if (InvokeRequired)
 			{
 				IntSetter P = new IntSetter(ShowNewPinValue);
 				Invoke(P, new object[] { pin });

@@ -19,7 +19,7 @@ namespace PrivoZa
         /// </summary>
         public void UpdateRemotesSheet()
         {
-            if (remotesTabRemotesGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 VoidSetter myMethod = new VoidSetter(UpdateRemotesSheet);
                 Invoke(myMethod, new object[] { });
@@ -73,7 +73,7 @@ namespace PrivoZa
         /// </summary>
         public void SortRemotesList()
         {
-            if (remotesTabRemotesGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 VoidSetter myMethod = new VoidSetter(SortRemotesList);
                 Invoke(myMethod, new object[] { });
@@ -87,7 +87,7 @@ namespace PrivoZa
         public void UpdateEventRecord(PrivozaEventRecord maxEvent)
         {
 
-            if (eventsTabEventsGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 EventRecordSetter myMethod = new EventRecordSetter(UpdateEventRecord);
                 Invoke(myMethod, new object[] { maxEvent });
@@ -134,7 +134,7 @@ namespace PrivoZa
 
         public void UpdateEventsSheet()
         {
-            if (eventsTabEventsGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 VoidSetter myMethod = new VoidSetter(UpdateEventsSheet);
                 Invoke(myMethod, new object[] { });
@@ -180,7 +180,7 @@ namespace PrivoZa
 
         public void SetEventsFilterIndicator(bool show)
         {
-            if (eventsTabSearchBackPanel.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolSetter myMethod = new BoolSetter(SetEventsFilterIndicator);
                 Invoke(myMethod, new object[] { show });
@@ -206,7 +206,7 @@ namespace PrivoZa
 
         public void SetEventsDateFilterIndicator(bool show)
         {
-            if (eventsTabDateFilterPanel.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolSetter myMethod = new BoolSetter(SetEventsDateFilterIndicator);
                 Invoke(myMethod, new object[] { show });
@@ -275,7 +275,7 @@ namespace PrivoZa
         /// </summary>
         public void ClearRemotesSheet()
         {
-            if (remotesTabRemotesGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 VoidSetter myMethod = new VoidSetter(ClearRemotesSheet);
                 Invoke(myMethod, new object[] { });
@@ -307,7 +307,7 @@ namespace PrivoZa
 
         public void RemoveRemoteRecord(int record)
         {
-            if (remotesTabRemotesGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 IntSetter myMethod = new IntSetter(RemoveRemoteRecord);
                 Invoke(myMethod, new object[] { record });
@@ -376,7 +376,7 @@ namespace PrivoZa
 
         public void ClearRemotesSelection()
         {
-            if (remotesTabRemotesHeaderGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 VoidSetter myMethod = new VoidSetter(ClearRemotesSelection);
                 Invoke(myMethod, new object[] { });
@@ -447,7 +447,7 @@ namespace PrivoZa
 
         public void ShowAvailableVersion(string version)
         {
-            if (configTabAvailableVersionLabel.InvokeRequired)
+            if (InvokeRequired)
             {
                 StringSetter myMethod = new StringSetter(ShowAvailableVersion);
                 Invoke(myMethod, new object[] { version });
@@ -492,7 +492,7 @@ namespace PrivoZa
 
         public void ClearEventsSheet()
         {
-            if (eventsTabEventsGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 VoidSetter myMethod = new VoidSetter(ClearEventsSheet);
                 Invoke(myMethod, new object[] { });
@@ -519,7 +519,7 @@ namespace PrivoZa
         /// </summary>
         public void ShowBackupCopyPath(bool show, string path)
         {
-            if (fileTabPathBox.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolStringSetter myMethod = new BoolStringSetter(ShowBackupCopyPath);
                 Invoke(myMethod, new object[] { show, path });
@@ -533,7 +533,7 @@ namespace PrivoZa
 
         public void ShowBackupLoadedContent(bool remotesContain, bool outputsContain, bool configContain)
         {
-            if (fileTabLoadPanel.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolBoolBoolSetter myMethod = new BoolBoolBoolSetter(ShowBackupLoadedContent);
                 Invoke(myMethod, new object[] { remotesContain, outputsContain, configContain });
@@ -630,7 +630,7 @@ namespace PrivoZa
 
         public void ShowRememberedList(List<RenlabexDevice> devices)
         {
-            if (appSettingsTabRememberedDevsGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 DevicesListSetter myMethod = new DevicesListSetter(ShowRememberedList);
                 Invoke(myMethod, new object[] { devices });
@@ -660,7 +660,7 @@ namespace PrivoZa
 
         public void ShowPreviewData(string filePath)
         {
-            if (panelPreview.InvokeRequired)
+            if (InvokeRequired)
             {
                 StringSetter myMethod = new StringSetter(ShowPreviewData);
                 Invoke(myMethod, new object[] { filePath });
@@ -687,7 +687,7 @@ namespace PrivoZa
 
         public void SetConnectionSpeed(int speed)
         {
-            if (speedValueLabel.InvokeRequired)
+            if (InvokeRequired)
             {
                 IntSetter myMethod = new IntSetter(SetConnectionSpeed);
                 Invoke(myMethod, new object[] { speed });
@@ -737,7 +737,7 @@ namespace PrivoZa
 
         public void UpdateAddingCounter(bool show, int cntValue)
         {
-            if (addRemoteTabInfo2Label.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolIntSetter myMethod = new BoolIntSetter(UpdateAddingCounter);
                 Invoke(myMethod, new object[] { show, cntValue });
@@ -753,7 +753,7 @@ namespace PrivoZa
 
         public void UpdateAddingRemoteInfo(bool show, string serial, string type)
         {
-            if (addRemoteTabMessage1Box.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolStringStringSetter myMethod = new BoolStringStringSetter(UpdateAddingRemoteInfo);
                 Invoke(myMethod, new object[] { show, serial, type });
@@ -774,7 +774,7 @@ namespace PrivoZa
 
         public void UpdateAddingRemoteInfo(bool show, string message)
         {
-            if (addRemoteTabMessage1Box.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolStringSetter myMethod = new BoolStringSetter(UpdateAddingRemoteInfo);
                 Invoke(myMethod, new object[] { show, message });
@@ -795,7 +795,7 @@ namespace PrivoZa
 
         public void ShowAddingWarning(bool show, string message)
         {
-            if (addRemoteTabMessage2Box.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolStringSetter myMethod = new BoolStringSetter(ShowAddingWarning);
                 Invoke(myMethod, new object[] { show, message });
@@ -816,7 +816,7 @@ namespace PrivoZa
 
         public void AddRemoteControllerToAddingList(PrivozaRemoteRecord remoteData, bool playSound)
         {
-            if (addRemoteTabAddGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 RemoteRecordBoolSetter myMethod = new RemoteRecordBoolSetter(AddRemoteControllerToAddingList);
                 Invoke(myMethod, new object[] { remoteData, playSound });
@@ -877,7 +877,7 @@ namespace PrivoZa
 
         public void AddRemoteControllerPerformLayout()
         {
-            if (addRemoteTabAddGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 VoidSetter myMethod = new VoidSetter(AddRemoteControllerPerformLayout);
                 Invoke(myMethod, new object[] { });
@@ -890,7 +890,7 @@ namespace PrivoZa
 
         public void UpdateAddedControllerPosition(string oldPosition, string newPosition)
         {
-            if (addRemoteTabAddGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 StringStringSetter myMethod = new StringStringSetter(UpdateAddedControllerPosition);
                 Invoke(myMethod, new object[] { oldPosition, newPosition });
@@ -915,7 +915,7 @@ namespace PrivoZa
         /// </summary>
         public void UpdateAddedControllerPosition(string newPosition)
         {
-            if (reTabPositionBox.InvokeRequired)
+            if (InvokeRequired)
             {
                 StringSetter myMethod = new StringSetter(UpdateAddedControllerPosition);
                 Invoke(myMethod, new object[] { newPosition });

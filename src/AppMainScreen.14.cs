@@ -17,7 +17,7 @@ namespace PrivoZa
         /// </summary>
         public void UpdateControllerBindingSlotButtonNumber(int slot, int number)
         {
-            if (reTabButtonsPanel.InvokeRequired)
+            if (InvokeRequired)
             {
                 IntIntSetter setter = new IntIntSetter(UpdateControllerBindingSlotButtonNumber);
                 // Invoke is synchronous. The calling thread waits until the UI thread has re-run
@@ -59,7 +59,7 @@ namespace PrivoZa
         /// </summary>
         public void UpdateWorkingOnControllerBinding(int buttonNumber, int channelumber, int action)
         {
-            if (reTabButtonsPanel.InvokeRequired)
+            if (InvokeRequired)
             {
                 Action<int, int, int> A = new Action<int, int, int>(UpdateWorkingOnControllerBinding);
                 Invoke(A, new object[] { buttonNumber, channelumber, action });
@@ -88,7 +88,7 @@ namespace PrivoZa
         // usuniecie dodanego juz pilota z listy do dodania
         public void RemoveAddedControllerFromAddingList(string record)
         {
-            if (addRemoteTabAddGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 StringSetter setter = new StringSetter(RemoveAddedControllerFromAddingList);
                 Invoke(setter, new object[] { record });
@@ -121,7 +121,7 @@ namespace PrivoZa
         }
         public void ClearAddedControllerList()
         {
-            if (addRemoteTabAddGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 VoidSetter setter = new VoidSetter(ClearAddedControllerList);
                 Invoke(setter, new object[] { });
@@ -142,7 +142,7 @@ namespace PrivoZa
         // uruchomienie ekranu dodawania pilotów
         public void ShowWorkingOnControllerList(bool showConfig)
         {
-            if (headerLabel.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolSetter setter = new BoolSetter(ShowWorkingOnControllerList);
                 Invoke(setter, new object[] { showConfig });
@@ -185,7 +185,7 @@ namespace PrivoZa
         /// </summary>
         public void ShowWorkingOnControllerConfiguration(bool showDataPanel)
         {
-            if (headerLabel.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolSetter setter = new BoolSetter(ShowWorkingOnControllerConfiguration);
                 Invoke(setter, new object[] { showDataPanel });
@@ -221,7 +221,7 @@ namespace PrivoZa
         /// </summary>
         public void SetWorkingOnControllerData(uint serial, int position, string description)
         {
-            if (reTabSerialNumBox.InvokeRequired)
+            if (InvokeRequired)
             {
                 UintIntStringSetter setter = new UintIntStringSetter(SetWorkingOnControllerData);
                 Invoke(setter, new object[] { serial, position, description });
@@ -236,7 +236,7 @@ namespace PrivoZa
 
         public void SetWorkingOnControllerBindings(ERemoteType controllerType, List<PrivozaButtonActionBindings> bindings, int contrllerRemoteAddingEnable, int addedControllersRemoteAddingEnable, bool showControllerData, bool notChangeOption, bool showEnablesBle)
         {
-            if (reTabControllerDataPanel.InvokeRequired)
+            if (InvokeRequired)
             {
                 BindingsSetter setter = new BindingsSetter(SetWorkingOnControllerBindings);
                 Invoke(setter, new object[] { controllerType, bindings, contrllerRemoteAddingEnable, addedControllersRemoteAddingEnable,
@@ -858,7 +858,7 @@ namespace PrivoZa
 
         public void ShowWorkingOnControllersConfigurationButton(bool showConfig)
         {
-            if (addRemoteTabConfigButton.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolSetter setter = new BoolSetter(ShowWorkingOnControllersConfigurationButton);
                 Invoke(setter, new object[] { showConfig});
@@ -876,7 +876,7 @@ namespace PrivoZa
         /// </summary>
         public void SetFilterIndicator(bool setIndicator)
         {
-            if (remotesTabSearchBackPanel.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolSetter setter = new BoolSetter(SetFilterIndicator);
                 Invoke(setter, new object[] { setIndicator });
@@ -903,7 +903,7 @@ namespace PrivoZa
         }
         public void SetPasteButtonActive(bool isActive)
         {
-            if (remotesTabPasteButton.InvokeRequired)
+            if (InvokeRequired)
             {
                 BoolSetter setter = new BoolSetter(SetPasteButtonActive);
                 Invoke(setter, new object[] { isActive });

@@ -312,7 +312,7 @@ namespace PrivoZa
         {
             // Called from other threads, so the call is re-sent to the UI thread. Invoke blocks
             // the caller until the marking is done.
-            if (this.remotesTabRemotesGrid.InvokeRequired)
+            if (InvokeRequired)
             {
                 Action<uint> action = new Action<uint>(this.MarkController);
                 base.Invoke(action, new object[]

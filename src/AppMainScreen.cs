@@ -174,6 +174,10 @@ namespace PrivoZa
             startPresenter.FromRemotesTab_SetUsedControllersShowing(showUsedController);
             startAppScreen.SetPresenter(startPresenter);
 
+            // The form gets its handle first, so the presenter's calls from the receiver's threads
+            // during the login are marshalled to this thread.
+            CreateHandle();
+
             // This modal dialog blocks the constructor until the user connects, chooses offline
             // work or cancels.
             DialogResult result = startAppScreen.ShowDialog();

@@ -13,6 +13,7 @@ using PrivoZa.Properties;
 using PrivoZa.Stubs;
 using PrivoZa.ViewHelper;
 using Xunit;
+using static PrivoZa.Tests.MainWindow;
 
 namespace PrivoZa.Tests
 {
@@ -73,49 +74,10 @@ namespace PrivoZa.Tests
             Directory.Delete(dir, true);
         }
 
-        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
-
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        static void Click(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-
-        /// <summary>
-        /// Starts the main window as the program does, answering its start window with the
-        /// steps in turn on the dialog's own loop (a step returning false is tried again).
-        /// </summary>
-        AppMainScreen StartMain(params Func<AppStartWindow, bool>[] steps)
-        {
-            int step = 0;
-            DateTime deadline = DateTime.Now.AddSeconds(20);
-            Exception error = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
-                if (start == null)
-                    return;
-                try
-                {
-                    while (step < steps.Length && steps[step](start))
-                        step++;
-                    if (DateTime.Now > deadline)
-                        throw new TimeoutException("the start window is still open at step " + step + ": " + string.Join("|", AllTexts(start).Values));
-                }
-                catch (Exception ex)
-                {
-                    error = error ?? ex;
-                    timer.Stop();
-                    start.Close();
-                }
-            };
-            timer.Start();
-            AppMainScreen main = new AppMainScreen();
-            timer.Dispose();
-            mains.Add(main);
-            if (error != null)
-                ExceptionDispatchInfo.Capture(error).Throw();
-            return main;
-        }
+        /// <summary>Starts the main window as the program does (MainWindow.Start); it is closed after the test.</summary>
+        AppMainScreen StartMain(params Func<AppStartWindow, bool>[] steps) => MainWindow.Start(mains, steps);
 
         /// <summary>Start window steps: a new backup file in the temp folder.</summary>
         Func<AppStartWindow, bool>[] NewFile() => new Func<AppStartWindow, bool>[]
@@ -145,51 +107,7 @@ namespace PrivoZa.Tests
             return texts;
         }
 
-        /// <summary>Every control's text by control name.</summary>
-        static Dictionary<string, string> AllTexts(Control c)
-        {
-            Dictionary<string, string> texts = new Dictionary<string, string>();
-            foreach (Control child in c.Controls)
-            {
-                if (!string.IsNullOrEmpty(child.Name) && !string.IsNullOrWhiteSpace(child.Text))
-                    texts[child.Name] = child.Text;
-                foreach (var t in AllTexts(child))
-                    texts[t.Key] = t.Value;
-            }
-            return texts;
-        }
-
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
-
-        /// <summary>Runs the form's loop until done is true; fails after ms.</summary>
-        static void Pump(Func<bool> done, string what, int ms = 15000)
-        {
-            DateTime deadline = DateTime.Now.AddMilliseconds(ms);
-            while (!done())
-            {
-                if (DateTime.Now > deadline)
-                    throw new TimeoutException(what);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>Start window steps: search, choose the sample receiver and, unless remembered, log in with its PIN.</summary>
-        static Func<AppStartWindow, bool>[] Receiver(bool remember) => new Func<AppStartWindow, bool>[]
-        {
-            w => { Find<Button>(w, "searchButton").PerformClick(); return true; },
-            w =>
-            {
-                ListBox list = Find<ListBox>(w, "resultsList");
-                if (list.Items.Count == 0)
-                    return false;
-                list.SelectedIndex = 0;
-                Click(list);
-                return true;
-            },
-            w => { Find<TextBox>(w, "pinBox").Text = "1234"; Find<CheckBox>(w, "rememberBox").Checked = remember; return true; },
-            w => { Find<Button>(w, "connectButton").PerformClick(); return true; },
-        };
 
         /// <summary>A presenter on recording screens, logged in to the sample receiver and synchronised.</summary>
         StartPresenter Connected(Recorder screen, bool remember)

@@ -334,6 +334,7 @@ namespace PrivoZa.Tests
     public class OutputsConfigWindowTests : IDisposable
     {
         readonly AppMainScreen main;
+        readonly List<AppMainScreen> mains = new List<AppMainScreen>();
         readonly List<string> warnings = new List<string>();
         readonly Timer closer = new Timer { Interval = 50 };
 
@@ -342,86 +343,49 @@ namespace PrivoZa.Tests
             SampleReceiver.Use();
             bool console = Settings.Default.Debug_console;
             Settings.Default.Debug_console = false;
-            // The user searches, picks the receiver and gives its PIN.
-            int step = 0;
-            DateTime deadline = DateTime.Now.AddSeconds(20);
-            Timer user = new Timer { Interval = 50 };
-            user.Tick += (s, e) =>
-            {
-                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
-                if (start == null)
-                    return;
-                ListBox found = (ListBox)start.Controls.Find("resultsList", true)[0];
-                if (DateTime.Now > deadline)
-                {
-                    start.Close();
-                }
-                else if (step == 0)
-                {
-                    ((Button)start.Controls.Find("searchButton", true)[0]).PerformClick();
-                    step++;
-                }
-                else if (step == 1 && found.Items.Count > 0)
-                {
-                    found.SelectedIndex = 0;
-                    Click(found);
-                    start.Controls.Find("pinBox", true)[0].Text = "1234";
-                    ((Button)start.Controls.Find("connectButton", true)[0]).PerformClick();
-                    step++;
-                }
-            };
-            user.Start();
             try
             {
-                main = new AppMainScreen();
+                main = MainWindow.Start(mains, MainWindow.Receiver(false));
+                // Warning dialogs are closed as they open and their texts kept.
+                closer.Tick += (s, e) =>
+                {
+                    foreach (WarningWindow w in Application.OpenForms.OfType<WarningWindow>().ToList())
+                    {
+                        warnings.Add(w.Controls.Find("messageLabel", true)[0].Text);
+                        w.Close();
+                    }
+                };
+                closer.Start();
+                Assert.True(main.Visible, "not logged in");
+                MainWindow.Pump(() => Find("outTabChName4Box").Text == "Garaż" && !Find("waitPanel").Visible, "no startup synchro");
+            }
+            catch
+            {
+                // xunit disposes only what it has made: the link ends here.
+                Dispose();
+                throw;
             }
             finally
             {
-                user.Dispose();
                 Settings.Default.Debug_console = console;
             }
-            // Warning dialogs are closed as they open and their texts kept.
-            closer.Tick += (s, e) =>
-            {
-                foreach (WarningWindow w in Application.OpenForms.OfType<WarningWindow>().ToList())
-                {
-                    warnings.Add(w.Controls.Find("messageLabel", true)[0].Text);
-                    w.Close();
-                }
-            };
-            closer.Start();
-            Assert.True(main.Visible, "not logged in");
-            Assert.True(Pump(() => Find("outTabChName4Box").Text == "Garaż" && !Find("waitPanel").Visible), "no startup synchro");
         }
 
         public void Dispose()
         {
             closer.Dispose();
-            main.Close();
-            main.Dispose();
+            foreach (AppMainScreen m in mains)
+            {
+                m.Close();
+                m.Dispose();
+            }
         }
 
         Control Find(string name) => main.Controls.Find(name, true)[0];
 
         void Press(string button) => ((Button)Find(button)).PerformClick();
 
-        static void Click(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-
         void Menu(string handler) => typeof(AppMainScreen).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, null });
-
-        /// <summary>Runs the message loop until done() holds, at most 15 s.</summary>
-        static bool Pump(Func<bool> done)
-        {
-            DateTime deadline = DateTime.Now.AddSeconds(15);
-            while (DateTime.Now < deadline)
-            {
-                Application.DoEvents();
-                if (done())
-                    return true;
-                Thread.Sleep(20);
-            }
-            return false;
-        }
 
         [Fact]
         public void BadMonostableTimeIsRefusedAndCancelRestoresTheShownValues()
@@ -439,7 +403,7 @@ namespace PrivoZa.Tests
 
             Press("outTabSaveButton");
 
-            Assert.True(Pump(() => warnings.Count > 0), "no warning");
+            MainWindow.Pump(() => warnings.Count > 0, "no warning");
             Assert.Equal(new[] { Messages.Popraw_dane }, warnings);
             Assert.True(Find("outTabTime3WarningLabel").Visible);
             Assert.True(Find("outTabSaveButton").Visible);
@@ -459,10 +423,10 @@ namespace PrivoZa.Tests
             Control pin = Find("configTabPinBox"), eye = Find("configTabEyeBox");
             Assert.Equal("****", pin.Text);
 
-            Click(eye);
+            MainWindow.Click(eye);
             Assert.Equal("1234", pin.Text);
 
-            Click(eye);
+            MainWindow.Click(eye);
             Assert.Equal("****", pin.Text);
         }
 
@@ -472,7 +436,7 @@ namespace PrivoZa.Tests
             Assert.True(Find("connectionSpeedPanel").Visible);
             Assert.Equal(Messages.Wysoka, Find("speedValueLabel").Text);
 
-            Click(Find("speedValueLabel"));
+            MainWindow.Click(Find("speedValueLabel"));
             Assert.True(Find("speedExpalnationPanel").Visible);
 
             Press("speedExplanationButton");

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
+using System.Windows.Forms;
 using PrivoZa.Entity;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Helpers;
@@ -160,6 +163,106 @@ namespace PrivoZa.Tests
             s.WaitFor(nameof(Recorder.AddSearchResultPosition));
             p.FromStartView_ChooseDevice(0);
             p.FromStartView_Connect(pin, remember);
+        }
+    }
+
+    /// <summary>
+    /// The main window as the program starts it, its start window answered as a user does, and
+    /// the means to work it from a test (needs a display).
+    /// </summary>
+    static class MainWindow
+    {
+        public static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+        public static void Click(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+
+        /// <summary>
+        /// Starts the main window as the program does, answering its start window with the steps
+        /// in turn on the dialog's own loop (a step returning false is tried again). The window is
+        /// added to mains, for the test to close, before any error is thrown.
+        /// </summary>
+        public static AppMainScreen Start(ICollection<AppMainScreen> mains, params Func<AppStartWindow, bool>[] steps)
+        {
+            int step = 0;
+            DateTime deadline = DateTime.Now.AddSeconds(20);
+            Exception error = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
+                if (start == null)
+                    return;
+                try
+                {
+                    while (step < steps.Length && steps[step](start))
+                        step++;
+                    if (DateTime.Now > deadline)
+                        throw new TimeoutException("the start window is still open at step " + step + ": " + string.Join("|", AllTexts(start).Values));
+                }
+                catch (Exception ex)
+                {
+                    error = error ?? ex;
+                    timer.Stop();
+                    start.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                AppMainScreen main = new AppMainScreen();
+                mains.Add(main);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+            return mains.Last();
+        }
+
+        /// <summary>Start window steps: search, choose the sample receiver and, unless remembered, log in with its PIN.</summary>
+        public static Func<AppStartWindow, bool>[] Receiver(bool remember) => new Func<AppStartWindow, bool>[]
+        {
+            w => { Find<Button>(w, "searchButton").PerformClick(); return true; },
+            w =>
+            {
+                ListBox list = Find<ListBox>(w, "resultsList");
+                if (list.Items.Count == 0)
+                    return false;
+                list.SelectedIndex = 0;
+                Click(list);
+                return true;
+            },
+            w => { Find<TextBox>(w, "pinBox").Text = "1234"; Find<CheckBox>(w, "rememberBox").Checked = remember; return true; },
+            w => { Find<Button>(w, "connectButton").PerformClick(); return true; },
+        };
+
+        /// <summary>Runs the form's loop until done is true; fails after ms.</summary>
+        public static void Pump(Func<bool> done, string what, int ms = 15000)
+        {
+            DateTime deadline = DateTime.Now.AddMilliseconds(ms);
+            while (!done())
+            {
+                if (DateTime.Now > deadline)
+                    throw new TimeoutException(what);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Every control's text by control name.</summary>
+        public static Dictionary<string, string> AllTexts(Control c)
+        {
+            Dictionary<string, string> texts = new Dictionary<string, string>();
+            foreach (Control child in c.Controls)
+            {
+                if (!string.IsNullOrEmpty(child.Name) && !string.IsNullOrWhiteSpace(child.Text))
+                    texts[child.Name] = child.Text;
+                foreach (var t in AllTexts(child))
+                    texts[t.Key] = t.Value;
+            }
+            return texts;
         }
     }
 }

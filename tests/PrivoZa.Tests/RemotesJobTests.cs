@@ -141,6 +141,53 @@ namespace PrivoZa.Tests
             Assert.Equal("Pilot Ewa", stored.description);
         }
 
+        // J11 through the main window: PILOTY → DODAJ, three presses, the position and description
+        // set in the adding list, ZAPISZ.
+        [Fact]
+        public void ThreePressesOnTheAddingPageOfTheMainWindowAddTheRemote()
+        {
+            bool soundOff = Settings.Default.SoundOff;
+            Settings.Default.SoundOff = true;
+            List<AppMainScreen> mains = new List<AppMainScreen>();
+            try
+            {
+                AppMainScreen main = MainWindow.Start(mains, MainWindow.Receiver(false));
+                DataGridView remotes = MainWindow.Find<DataGridView>(main, "remotesTabRemotesGrid"), adding = MainWindow.Find<DataGridView>(main, "addRemoteTabAddGrid");
+                MainWindow.Pump(() => remotes.Rows.Count == 5 && !MainWindow.Find<Panel>(main, "waitPanel").Visible, "the remotes");
+                MainWindow.Find<Button>(main, "remotesTabAddButton").PerformClick();
+                Assert.True(MainWindow.Find<Panel>(main, "panelAddRemote").Visible);
+
+                for (int i = 0; i < 3; i++)
+                {
+                    string counter = MainWindow.Find<Label>(main, "addRemoteTabInfo2Label").Text;
+                    SimulatedReceiver.Press(Unknown, 1, 1);
+                    MainWindow.Pump(() => MainWindow.Find<Label>(main, "addRemoteTabInfo2Label").Text != counter || adding.Rows.Count > 0, "press " + (i + 1));
+                }
+                Assert.Equal(1, adding.Rows.Count);
+
+                Handler(main, "AddRemoteTabAddGrid_CellClick", adding, new DataGridViewCellEventArgs(1, 0));
+                PositionNumberSelectorWindow selector = Application.OpenForms.OfType<PositionNumberSelectorWindow>().Single();
+                selector.Controls.Find("mainPanel", true)[0].Controls.OfType<Button>().Single(b => b.Text == "9").PerformClick();
+                adding.Rows[0].Cells[3].Value = "Pilot Ewa";
+                MainWindow.Find<Button>(main, "addRemoteTabSaveButton").PerformClick();
+
+                MainWindow.Pump(() => Stored().Any(r => r.serial == Unknown), "the remote stored");
+                PrivozaRemoteRecord stored = Stored().Single(r => r.serial == Unknown);
+                Assert.Equal(9, stored.record);
+                Assert.Equal("Pilot Ewa", stored.description);
+                MainWindow.Pump(() => remotes.Rows.Count == 6, "the remote listed");
+            }
+            finally
+            {
+                foreach (AppMainScreen m in mains)
+                {
+                    m.Close();
+                    m.Dispose();
+                }
+                Settings.Default.SoundOff = soundOff;
+            }
+        }
+
         // J11
         [Fact]
         public void WhileAddingAKnownRemoteOrAnotherTypeIsWarnedAboutAndCancelStoresNothing()

@@ -36,6 +36,13 @@ namespace PrivoZa
                 // the data and save again.
                 ShowOutChannelsTabSaveButtons(false);
                 outputChannelsChangeDetected = false;
+                // The saved values are the new baseline, so the channels read back one by one
+                // are not taken for unsaved edits.
+                outChannelNames.CopyTo(memoryChannelName, 0);
+                outChannelWorkMode.CopyTo(memoryChannelMode, 0);
+                outChannelMonostableTime.CopyTo(memoryChannelTime, 0);
+                channelRememberState.CopyTo(memoryChannelBistableRemember, 0);
+                channelDoublePressState.CopyTo(memoryChannelDoublePress, 0);
             }
             else
             {

@@ -416,6 +416,30 @@ namespace PrivoZa.Tests
             Assert.False(Find("outTabSaveButton").Visible);
         }
 
+        // J18: after a valid save the page is clean, the saved values its baseline.
+        [Fact]
+        public void SavedChannelsStayShownAndTheOtherMenusOpen()
+        {
+            Menu("MenuPanelOutputs_Click");
+            Find("outTabTime2MinBox").Text = "01";
+            Find("outTabTime2SecBox").Text = "30";
+            Find("outTabTime2TensBox").Text = "5";
+            Press("outTabMode3Button");
+            Press("outTabMomentaryModeButton");
+            string momentary = Find("outTabMode3Button").Text;
+
+            Press("outTabSaveButton");
+            DateTime readBack = DateTime.Now.AddSeconds(3);
+            MainWindow.Pump(() => DateTime.Now > readBack && !Find("waitPanel").Visible, "the save");
+
+            Assert.False(Find("outTabSaveButton").Visible);
+            Menu("MenuPanelRemotes_Click");
+            Assert.True(Find("panelRemotes").Visible);
+            Menu("MenuPanelOutputs_Click");
+            Assert.Equal(new[] { "01", "30", "5", momentary }, new[] { "outTabTime2MinBox", "outTabTime2SecBox", "outTabTime2TensBox", "outTabMode3Button" }.Select(n => Find(n).Text));
+            Assert.Empty(warnings);
+        }
+
         [Fact]
         public void EyeBoxShowsAndHidesThePin()
         {

@@ -796,7 +796,7 @@ namespace PrivoZa
 				foreach (PrivozaRemoteRecord record in recordList)
 				{
 					DataGridViewRow dgvr = new DataGridViewRow();
-					dgvr.DefaultCellStyle = remotesTabRemotesGrid.RowTemplate.DefaultCellStyle;
+					dgvr.DefaultCellStyle = remotesTabRemotesGrid.RowTemplate.DefaultCellStyle.Clone();
 					dgvr.Height = remotesTabRemotesGrid.RowTemplate.Height;
 
 					int row = remotesTabRemotesGrid.Rows.Add(dgvr);

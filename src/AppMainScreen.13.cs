@@ -40,7 +40,7 @@ namespace PrivoZa
                     DataGridViewRow row = new DataGridViewRow();
                     // A row built with new DataGridViewRow does not pick up the grid's
                     // RowTemplate, so its style and height are copied by hand.
-                    row.DefaultCellStyle = remotesTabRemotesGrid.RowTemplate.DefaultCellStyle;
+                    row.DefaultCellStyle = remotesTabRemotesGrid.RowTemplate.DefaultCellStyle.Clone();
                     row.Height = remotesTabRemotesGrid.RowTemplate.Height;
                     int index = remotesTabRemotesGrid.Rows.Add(row);
                     remotesTabRemotesGrid.Rows[index].Cells[0].Value = (Bitmap)boxOff.Images[(int)themeId];
@@ -328,7 +328,7 @@ namespace PrivoZa
                     foreach (PrivozaRemoteRecord remote in controlList)
                     {
                         DataGridViewRow row = new DataGridViewRow();
-                        row.DefaultCellStyle = remotesTabRemotesGrid.RowTemplate.DefaultCellStyle;
+                        row.DefaultCellStyle = remotesTabRemotesGrid.RowTemplate.DefaultCellStyle.Clone();
                         row.Height = remotesTabRemotesGrid.RowTemplate.Height;
                         int index = remotesTabRemotesGrid.Rows.Add(row);
                         if (selectedRemoteRows.Contains(remote.record))

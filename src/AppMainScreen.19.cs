@@ -22,7 +22,7 @@ namespace PrivoZa
             foreach (var item in records)
             {
                 var r = new DataGridViewRow();
-                r.DefaultCellStyle = remotesTabRemotesGrid.RowTemplate.DefaultCellStyle;
+                r.DefaultCellStyle = remotesTabRemotesGrid.RowTemplate.DefaultCellStyle.Clone();
                 r.Height = remotesTabRemotesGrid.RowTemplate.Height;
                 int idx = remotesTabRemotesGrid.Rows.Add(r);
 

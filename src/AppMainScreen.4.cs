@@ -160,14 +160,14 @@ namespace PrivoZa
         }
 
         /// <summary>
-        /// exitApp may already be set before the form loads; closing here ends it on its first
-        /// Load, after formLoaded is set.
+        /// exitApp may already be set before the form loads; it is then closed right after its first
+        /// Load, after formLoaded is set (closing within Load, while it is being shown, throws under Mono).
         /// </summary>
         private void AppMainScreen_Load(object sender, EventArgs e)
         {
             formLoaded = true;
             if (exitApp)
-                Close();
+                BeginInvoke(new Action(Close));
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
@@ -113,8 +114,8 @@ namespace PrivoZa.Entity
                                 {
                                     try
                                     {
-                                        string s = subnode.InnerText.Replace('.', ',');
-                                        backup.basicProperties.firmwareVersion = Convert.ToDouble(s);
+                                        string s = subnode.InnerText.Replace(',', '.');
+                                        backup.basicProperties.firmwareVersion = Convert.ToDouble(s, CultureInfo.InvariantCulture);
                                     }
                                     catch
                                     {
@@ -633,8 +634,8 @@ namespace PrivoZa.Entity
                                     {
                                         try
                                         {
-                                            string s = subnode.InnerText.Replace('.', ',');
-                                            backup.basicProperties.firmwareVersion = Convert.ToDouble(s);
+                                            string s = subnode.InnerText.Replace(',', '.');
+                                            backup.basicProperties.firmwareVersion = Convert.ToDouble(s, CultureInfo.InvariantCulture);
                                         }
                                         catch
                                         {
@@ -1102,8 +1103,8 @@ namespace PrivoZa.Entity
                                 {
                                     try
                                     {
-                                        string s = subnode.InnerText.Replace('.', ',');
-                                        fileBackup.basicProperties.firmwareVersion = Convert.ToDouble(s);
+                                        string s = subnode.InnerText.Replace(',', '.');
+                                        fileBackup.basicProperties.firmwareVersion = Convert.ToDouble(s, CultureInfo.InvariantCulture);
                                     }
                                     catch
                                     {
@@ -1566,8 +1567,8 @@ namespace PrivoZa.Entity
                                     {
                                         try
                                         {
-                                            string s = subnode.InnerText.Replace('.', ',');
-                                            fileBackup.basicProperties.firmwareVersion = Convert.ToDouble(s);
+                                            string s = subnode.InnerText.Replace(',', '.');
+                                            fileBackup.basicProperties.firmwareVersion = Convert.ToDouble(s, CultureInfo.InvariantCulture);
                                         }
                                         catch
                                         {
@@ -2008,8 +2009,7 @@ namespace PrivoZa.Entity
                     value = "No";
                 content += "<Auto_ble_off>" + value + "</Auto_ble_off>";
                 // Two decimals, with any culture comma turned into a dot, so the file always holds
-                // the dot form: 1.5 becomes "1.50". The reader turns the dot back into a comma
-                // before parsing.
+                // the dot form: 1.5 becomes "1.50". The reader parses it in the invariant culture.
                 value = backupData.basicProperties.firmwareVersion.ToString("F2");
                 value = value.Replace(',', '.');
                 content += "<Firmware_version>" + value + "</Firmware_version>";

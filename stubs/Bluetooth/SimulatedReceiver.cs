@@ -810,6 +810,10 @@ namespace PrivoZa.Stubs
                 Func<int, int, int> part = (start, length) => int.Parse(text.Substring(start, length), CultureInfo.InvariantCulture);
                 DateTime time = new DateTime(part(0, 4), part(4, 2), part(8, 2), part(10, 2), part(12, 2), part(14, 2));
                 clockOffset = time - DateTime.Now;
+                // A clock that has been set is up to date: flag bit 5 of &0009's first character.
+                string flags = basic.Get("0009");
+                if (!string.IsNullOrEmpty(flags))
+                    basic.Set("0009", (char)(flags[0] | 0x20) + flags.Substring(1));
             }
             catch (ArgumentException)
             {

@@ -100,6 +100,7 @@ namespace PrivoZa.Tests
             Assert.Equal(new object[] { 0UL, 0, path, true }, screen.WaitFor(nameof(Recorder.ShowMainMenu)));
             Assert.Equal("Brama z kopii", Name(screen));
             Assert.Equal(true, screen.Calls(nameof(Recorder.UpdateBasicSettings)).Last()[1]);
+            Assert.Equal(1.05, ((PrivozaBasicProperties)screen.Calls(nameof(Recorder.UpdateBasicSettings)).Last()[0]).firmwareVersion, 3);
             Assert.Equal(new[] { "1 Wjazd 0", "2 Furtka 1", "3 Lampa 2", "4 Garaż 0" }, Outputs(screen));
             Assert.Equal(new uint[] { 11112222 }, presenter.GetControlsPage(1, 0).Select(r => r.serial));
         }

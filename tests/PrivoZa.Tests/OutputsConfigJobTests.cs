@@ -282,7 +282,15 @@ namespace PrivoZa.Tests
         [Fact]
         public void SetTimeSetsTheReceiversClockAndSaysSo()
         {
-            ConnectAndSync();
+            // A receiver whose clock has not been set (flag bit 5 of &0009 clear).
+            string receiver = Path.Combine(dir, "receiver.txt");
+            File.WriteAllText(receiver, File.ReadAllText(Environment.GetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE)).Replace("&0009=t@", "&0009=T@"));
+            Environment.SetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE, receiver);
+            SimulatedReceiver.Reload();
+            SampleReceiver.LogIn(presenter, screen);
+            screen.WaitFor(nameof(Recorder.UpdateRemotesSheet));
+            Assert.False(LastSettings(screen).rtcIsUpToDate);
+            screen.Clear();
             DateTime now = new DateTime(2025, 3, 4, 5, 6, 7);
 
             presenter.FromConfigurationTab_SetAppTime(now);
@@ -292,6 +300,7 @@ namespace PrivoZa.Tests
             presenter.FromConfigurationTab_SaveConfigurationChanges(new UiMaxConfig("Brama wjazdowa", "FFFF", false, true, false, false));
             screen.WaitFor(nameof(Recorder.UpdateBasicSettings));
             Assert.InRange(LastSettings(screen).dateAndTime, now, now.AddSeconds(5));
+            Assert.True(LastSettings(screen).rtcIsUpToDate);
         }
 
         [Fact]

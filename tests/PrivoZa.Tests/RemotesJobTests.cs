@@ -492,6 +492,11 @@ namespace PrivoZa.Tests
                 Assert.Equal(105, selected.Count);
                 Handler(main, "RemotesTabRemotesHeaderGrid_CellClick", header, new DataGridViewCellEventArgs(0, 0));
                 Assert.Empty(selected);
+
+                // J17: a used remote's row flashes, the others keep their colour.
+                main.MarkController(0xC0000 + 103);
+                Assert.Equal(Field<System.Drawing.Color>(main, "accentColor"), grid.Rows[2].DefaultCellStyle.BackColor);
+                Assert.NotEqual(grid.Rows[2].DefaultCellStyle.BackColor, grid.Rows[0].DefaultCellStyle.BackColor);
             }
             finally
             {

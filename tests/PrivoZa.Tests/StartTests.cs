@@ -82,5 +82,30 @@ namespace PrivoZa.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        // J7: the program ends cleanly when its first start window is closed.
+        [Fact]
+        public void ClosingTheFirstStartWindowEndsTheProgram()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
+                if (start == null)
+                    return;
+                timer.Stop();
+                start.Close();
+            };
+            timer.Start();
+            try
+            {
+                typeof(AppMainScreen).Assembly.GetType("PrivoZa.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.Empty(Application.OpenForms.OfType<AppMainScreen>());
+        }
     }
 }

@@ -34,6 +34,8 @@ namespace Windows.Devices.Bluetooth
         private readonly SimulatedReceiver receiver;
         private readonly object deliveryLock = new object();
         private Task delivery = Task.FromResult(0);
+        private readonly object writeLock = new object();
+        private Task writes = Task.FromResult(0);
         private GattDeviceServicesResult services;
         private GattCharacteristic rx;
         private volatile bool disposed = false;
@@ -99,6 +101,20 @@ namespace Windows.Devices.Bluetooth
 
         #region Link to the receiver
         internal bool IsUp => !disposed && status == BluetoothConnectionStatus.Connected;
+
+        /// <summary>
+        /// Writes reach the receiver one after another, in the order the app made them, as the
+        /// Bluetooth stack sends them.
+        /// </summary>
+        internal Task<GattCommunicationStatus> QueueWrite(GattCharacteristic characteristic, byte[] data)
+        {
+            lock (writeLock)
+            {
+                Task<GattCommunicationStatus> write = writes.ContinueWith(t => Write(characteristic, data), TaskScheduler.Default);
+                writes = write;
+                return write;
+            }
+        }
 
         /// <summary>
         /// A write on the tx characteristic.

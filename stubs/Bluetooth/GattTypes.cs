@@ -95,7 +95,7 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
         public Task<GattCommunicationStatus> WriteValueAsync(IBuffer value)
         {
             byte[] data = ByteBuffer.BytesOf(value);
-            return Task.Run(() => device.Write(this, data));
+            return device.QueueWrite(this, data);
         }
 
         /// <summary>

@@ -94,11 +94,23 @@ namespace PrivoZa.Tests
             presenter.FromDisconnectTab_DisconnectDevice(true);
             WebRequest.DefaultWebProxy = web.Proxy;
             Directory.Delete(dir, true);
-            for (int i = 0; i < WhatNewFiles.Length; i++)
+            // The presenter may still be writing a page it has downloaded.
+            Assert.True(SpinWait.SpinUntil(() =>
             {
-                if (savedWhatNew[i] != null) File.WriteAllBytes(WhatNewFiles[i], savedWhatNew[i]);
-                else if (File.Exists(WhatNewFiles[i])) File.Delete(WhatNewFiles[i]);
-            }
+                try
+                {
+                    for (int i = 0; i < WhatNewFiles.Length; i++)
+                    {
+                        if (savedWhatNew[i] != null) File.WriteAllBytes(WhatNewFiles[i], savedWhatNew[i]);
+                        else if (File.Exists(WhatNewFiles[i])) File.Delete(WhatNewFiles[i]);
+                    }
+                    return true;
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+            }, 5000), "the what's new pages stay in use");
             if (!whatNewFolderExisted && Directory.Exists(WhatNewFolder) && !Directory.EnumerateFileSystemEntries(WhatNewFolder).Any())
                 Directory.Delete(WhatNewFolder);
         }

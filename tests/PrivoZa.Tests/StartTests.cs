@@ -1,9 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using PrivoZa.Presentation;
@@ -29,53 +29,24 @@ namespace PrivoZa.Tests
             Settings.Default.Debug_console = false;
 
             // The user answers the start window: work with a file, a new one.
-            bool answered = false;
-            DateTime deadline = DateTime.Now.AddSeconds(20);
-            Exception error = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
-                if (start == null)
-                    return;
-                try
-                {
-                    if (!answered)
-                    {
-                        answered = true;
-                        ((Button)Find(start, "fileButton")).PerformClick();
-                        // The file name the save dialog of the new-file button would return.
-                        IStartPresenter presenter = (IStartPresenter)typeof(AppStartWindow).GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(start);
-                        presenter.FromStartView_LoadFile(Path.Combine(dir, "new.mbd"), true);
-                    }
-                    else if (DateTime.Now > deadline)
-                    {
-                        throw new TimeoutException("the start window is still open");
-                    }
-                }
-                catch (Exception ex)
-                {
-                    error = error ?? ex;
-                    start.Close();
-                }
-            };
-            timer.Start();
-            AppMainScreen main = null;
+            List<AppMainScreen> mains = new List<AppMainScreen>();
             try
             {
-                main = new AppMainScreen();
-                timer.Dispose();
-                if (error != null)
-                    ExceptionDispatchInfo.Capture(error).Throw();
+                AppMainScreen main = MainWindow.Start(mains,
+                    w => { ((Button)Find(w, "fileButton")).PerformClick(); return true; },
+                    // The file name the save dialog of the new-file button would return.
+                    w => { ((IStartPresenter)typeof(AppStartWindow).GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(w)).FromStartView_LoadFile(Path.Combine(dir, "new.mbd"), true); return true; });
 
                 Assert.True(Find(main, "panelRemotes").Visible);
                 Assert.False(Find(main, "remotesTabAddButton").Visible);
             }
             finally
             {
-                timer.Dispose();
-                main?.Close();
-                main?.Dispose();
+                foreach (AppMainScreen main in mains)
+                {
+                    main.Close();
+                    main.Dispose();
+                }
                 Settings.Default.Debug_console = console;
                 Thread.CurrentThread.CurrentUICulture = uiCulture;
                 CultureInfo.DefaultThreadCurrentUICulture = defaultUiCulture;

@@ -80,11 +80,7 @@ namespace PrivoZa.Tests
         AppMainScreen StartMain(params Func<AppStartWindow, bool>[] steps) => MainWindow.Start(mains, steps);
 
         /// <summary>Start window steps: a new backup file in the temp folder.</summary>
-        Func<AppStartWindow, bool>[] NewFile() => new Func<AppStartWindow, bool>[]
-        {
-            w => { Find<Button>(w, "fileButton").PerformClick(); return true; },
-            w => { ((IStartPresenter)Field(w, "presenter")).FromStartView_LoadFile(Path.Combine(dir, "new" + mains.Count + ".mbd"), true); return true; },
-        };
+        Func<AppStartWindow, bool>[] NewFile() => BackupFile(Path.Combine(dir, "new" + mains.Count + ".mbd"), true);
 
         /// <summary>Runs action on the form's loop, closing any modal window of type T it opens; returns that window's texts.</summary>
         static List<string> Answer<T>(Action action, DialogResult answer) where T : Form

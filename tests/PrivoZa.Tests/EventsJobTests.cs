@@ -13,6 +13,7 @@ using PrivoZa.Properties;
 using PrivoZa.Stubs;
 using PrivoZa.ViewHelper;
 using Xunit;
+using static PrivoZa.Tests.MainWindow;
 
 namespace PrivoZa.Tests
 {
@@ -167,23 +168,8 @@ namespace PrivoZa.Tests
             Assert.Contains(screen.Calls(nameof(Recorder.ShowTestMessage)), a => ((string)a[0]).Contains("&40FF=0S0"));
         }
 
-        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
-
         static void Handle(Form form, string handler, params object[] args) =>
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-
-        /// <summary>Lets the window work until the condition holds; fails after 20 s.</summary>
-        static void Until(Func<bool> condition, string what)
-        {
-            DateTime deadline = DateTime.Now.AddSeconds(20);
-            while (!condition())
-            {
-                if (DateTime.Now > deadline)
-                    throw new TimeoutException(what);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         static string Day(int year, int month, int day) => new DateTime(year, month, day).ToShortDateString();
 
@@ -197,51 +183,24 @@ namespace PrivoZa.Tests
             bool console = Settings.Default.Debug_console;
             CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture, defaultUiCulture = CultureInfo.DefaultThreadCurrentUICulture;
             Settings.Default.Debug_console = false;
-            DateTime deadline = DateTime.Now.AddSeconds(20);
-            bool searched = false, loggedIn = false;
+            List<AppMainScreen> mains = new List<AppMainScreen>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
-                if (loggedIn)
-                {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !(f is AppMainScreen)).ToList())
-                        answer?.Invoke(dialog);
-                }
-                else if (start == null)
-                {
-                }
-                else if (!searched)
-                {
-                    searched = true;
-                    Find<Button>(start, "searchButton").PerformClick();
-                }
-                else if (Find<ListBox>(start, "resultsList").Items.Count > 0 && Find<ListBox>(start, "resultsList").SelectedIndex < 0)
-                {
-                    ListBox found = Find<ListBox>(start, "resultsList");
-                    found.SelectedIndex = 0;
-                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(found, new object[] { EventArgs.Empty });
-                    Find<TextBox>(start, "pinBox").Text = "1234";
-                    Find<Button>(start, "connectButton").PerformClick();
-                }
-                else if (DateTime.Now > deadline)
-                {
-                    start.Close();
-                }
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !(f is AppMainScreen)).ToList())
+                    answer?.Invoke(dialog);
             };
-            timer.Start();
-            AppMainScreen main = null;
             try
             {
-                main = new AppMainScreen();
-                loggedIn = true;
-                Until(() => Find<DataGridView>(main, "remotesTabRemotesGrid").RowCount == 5, "no login");
+                AppMainScreen main = Start(mains, Receiver(false));
+                timer.Start();
+                Pump(() => Find<DataGridView>(main, "remotesTabRemotesGrid").RowCount == 5, "no login", 20000);
                 test(main);
             }
             finally
             {
                 timer.Dispose();
-                if (main != null && !main.IsDisposed)
+                foreach (AppMainScreen main in mains.Where(m => !m.IsDisposed))
                 {
                     main.Close();
                     main.Dispose();
@@ -260,7 +219,7 @@ namespace PrivoZa.Tests
             {
                 DataGridView grid = Find<DataGridView>(main, "eventsTabEventsGrid");
                 Handle(main, "MenuPanelEvents_Click", null, null);
-                Until(() => grid.RowCount == 100, "no events");
+                Pump(() => grid.RowCount == 100, "no events", 20000);
                 Assert.Equal(Day(2024, 9, 8), grid.Rows[0].Cells[0].Value);
                 Assert.Equal(Day(2024, 6, 1), grid.Rows[99].Cells[0].Value);
                 Assert.EndsWith("[ 100+ ]", Find<Label>(main, "headerLabel").Text);
@@ -270,7 +229,7 @@ namespace PrivoZa.Tests
 
                 // The user scrolls to the end of the list.
                 Handle(main, "EventsTabEventsGrid_Scroll", grid, new ScrollEventArgs(ScrollEventType.SmallIncrement, 99));
-                Until(() => Find<Label>(main, "eventNavLabel").Text == "1/2", "no full history");
+                Pump(() => Find<Label>(main, "eventNavLabel").Text == "1/2", "no full history", 20000);
                 Find<Button>(main, "eventNextBT").PerformClick();
                 Assert.Equal(10, grid.RowCount);
                 Assert.Equal(Day(2024, 5, 7), grid.Rows[0].Cells[0].Value);
@@ -293,7 +252,7 @@ namespace PrivoZa.Tests
             OnMainWindow(main =>
             {
                 SimulatedReceiver.DropLinks();
-                Until(() => startShown || main.IsDisposed, "no start window");
+                Pump(() => startShown || main.IsDisposed, "no start window", 20000);
             }, dialog =>
             {
                 if (dialog is WarningWindow)

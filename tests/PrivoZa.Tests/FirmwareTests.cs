@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -6,7 +7,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using PrivoZa.Entity.MaxData;
@@ -246,21 +246,10 @@ namespace PrivoZa.Tests
             CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture, defaultUiCulture = CultureInfo.DefaultThreadCurrentUICulture;
 
             // The user answers the start window with a new backup file.
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
-                if (start == null || !start.Visible)
-                    return;
-                timer.Stop();
-                IStartPresenter presenter = (IStartPresenter)typeof(AppStartWindow).GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(start);
-                presenter.FromStartView_LoadFile(Path.Combine(dir, "new.mbd"), true);
-            };
-            timer.Start();
-            AppMainScreen main = null;
+            List<AppMainScreen> mains = new List<AppMainScreen>();
             try
             {
-                main = new AppMainScreen();
+                AppMainScreen main = MainWindow.Start(mains, MainWindow.BackupFile(Path.Combine(dir, "new.mbd"), true));
                 Label label = (Label)Find(main, "newAppVersionLabel");
                 for (int i = 0; i < 100 && !label.Visible; i++)
                 {
@@ -273,9 +262,11 @@ namespace PrivoZa.Tests
             }
             finally
             {
-                timer.Dispose();
-                main?.Close();
-                main?.Dispose();
+                foreach (AppMainScreen main in mains)
+                {
+                    main.Close();
+                    main.Dispose();
+                }
                 Thread.CurrentThread.CurrentUICulture = uiCulture;
                 CultureInfo.DefaultThreadCurrentUICulture = defaultUiCulture;
                 Directory.Delete(dir, true);

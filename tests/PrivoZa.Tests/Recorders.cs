@@ -238,6 +238,13 @@ namespace PrivoZa.Tests
             w => { Find<Button>(w, "connectButton").PerformClick(); return true; },
         };
 
+        /// <summary>Start window steps: work on the backup file path, as the file page's dialogs give it (a new one when isNew).</summary>
+        public static Func<AppStartWindow, bool>[] BackupFile(string path, bool isNew) => new Func<AppStartWindow, bool>[]
+        {
+            w => { Find<Button>(w, "fileButton").PerformClick(); return true; },
+            w => { ((IStartPresenter)typeof(AppStartWindow).GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(w)).FromStartView_LoadFile(path, isNew); return true; },
+        };
+
         /// <summary>Runs the form's loop until done is true; fails after ms.</summary>
         public static void Pump(Func<bool> done, string what, int ms = 15000)
         {

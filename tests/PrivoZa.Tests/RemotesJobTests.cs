@@ -448,23 +448,10 @@ namespace PrivoZa.Tests
 
             bool console = Settings.Default.Debug_console;
             Settings.Default.Debug_console = false;
-            bool answered = false;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                AppStartWindow start = Application.OpenForms.OfType<AppStartWindow>().FirstOrDefault();
-                if (start == null || answered)
-                    return;
-                answered = true;
-                IStartPresenter p = (IStartPresenter)typeof(AppStartWindow).GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(start);
-                p.FromStartView_LoadFile(mbd, false);
-            };
-            timer.Start();
-            AppMainScreen main = null;
+            List<AppMainScreen> mains = new List<AppMainScreen>();
             try
             {
-                main = new AppMainScreen();
-                timer.Dispose();
+                AppMainScreen main = MainWindow.Start(mains, MainWindow.BackupFile(mbd, false));
                 DataGridView grid = (DataGridView)main.Controls.Find("remotesTabRemotesGrid", true)[0];
                 TextBox page = (TextBox)main.Controls.Find("remoteNavTB", true)[0];
                 Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return grid.Rows.Count == 100; }, 10000), "first page not shown");
@@ -500,9 +487,11 @@ namespace PrivoZa.Tests
             }
             finally
             {
-                timer.Dispose();
-                main?.Close();
-                main?.Dispose();
+                foreach (AppMainScreen main in mains)
+                {
+                    main.Close();
+                    main.Dispose();
+                }
                 Settings.Default.Debug_console = console;
             }
         }

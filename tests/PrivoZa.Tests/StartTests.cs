@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using PrivoZa.Presentation;
 using PrivoZa.Properties;
 using Xunit;
 
@@ -32,10 +31,7 @@ namespace PrivoZa.Tests
             List<AppMainScreen> mains = new List<AppMainScreen>();
             try
             {
-                AppMainScreen main = MainWindow.Start(mains,
-                    w => { ((Button)Find(w, "fileButton")).PerformClick(); return true; },
-                    // The file name the save dialog of the new-file button would return.
-                    w => { ((IStartPresenter)typeof(AppStartWindow).GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(w)).FromStartView_LoadFile(Path.Combine(dir, "new.mbd"), true); return true; });
+                AppMainScreen main = MainWindow.Start(mains, MainWindow.BackupFile(Path.Combine(dir, "new.mbd"), true));
 
                 Assert.True(Find(main, "panelRemotes").Visible);
                 Assert.False(Find(main, "remotesTabAddButton").Visible);

@@ -168,9 +168,6 @@ namespace PrivoZa.Tests
             Assert.Contains(screen.Calls(nameof(Recorder.ShowTestMessage)), a => ((string)a[0]).Contains("&40FF=0S0"));
         }
 
-        static void Handle(Form form, string handler, params object[] args) =>
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-
         static string Day(int year, int month, int day) => new DateTime(year, month, day).ToShortDateString();
 
         /// <summary>

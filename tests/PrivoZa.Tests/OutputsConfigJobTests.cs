@@ -394,7 +394,7 @@ namespace PrivoZa.Tests
 
         void Press(string button) => ((Button)Find(button)).PerformClick();
 
-        void Menu(string handler) => typeof(AppMainScreen).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, null });
+        void Menu(string handler) => MainWindow.Handle(main, handler, null, null);
 
         [Fact]
         public void BadMonostableTimeIsRefusedAndCancelRestoresTheShownValues()

@@ -176,6 +176,10 @@ namespace PrivoZa.Tests
 
         public static void Click(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
 
+        /// <summary>Calls the form's event handler of that name, as its control would.</summary>
+        public static void Handle(Form form, string handler, params object[] args) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
         /// <summary>
         /// Starts the main window as the program does, answering its start window with the steps
         /// in turn on the dialog's own loop (a step returning false is tried again). The window is

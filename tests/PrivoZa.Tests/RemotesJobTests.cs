@@ -165,7 +165,7 @@ namespace PrivoZa.Tests
                 }
                 Assert.Equal(1, adding.Rows.Count);
 
-                Handler(main, "AddRemoteTabAddGrid_CellClick", adding, new DataGridViewCellEventArgs(1, 0));
+                MainWindow.Handle(main, "AddRemoteTabAddGrid_CellClick", adding, new DataGridViewCellEventArgs(1, 0));
                 PositionNumberSelectorWindow selector = Application.OpenForms.OfType<PositionNumberSelectorWindow>().Single();
                 selector.Controls.Find("mainPanel", true)[0].Controls.OfType<Button>().Single(b => b.Text == "9").PerformClick();
                 adding.Rows[0].Cells[3].Value = "Pilot Ewa";
@@ -430,9 +430,6 @@ namespace PrivoZa.Tests
         }
         static T Field<T>(AppMainScreen main, string name) => (T)typeof(AppMainScreen).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
 
-        static void Handler(AppMainScreen main, string name, params object[] args) =>
-            typeof(AppMainScreen).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, args);
-
         // J8: the main window on a backup file with 105 remotes, one page holding 100.
         [Fact]
         public void RemotesPageMovesAndRowAndHeaderClicksSelectAndDeselect()
@@ -462,22 +459,22 @@ namespace PrivoZa.Tests
                 Assert.Equal("1", grid.Rows[0].Cells[1].Value.ToString());
                 Assert.Equal(100, grid.Rows.Count);
                 page.Text = "2";
-                Handler(main, "remoteNavTB_KeyDown", page, new KeyEventArgs(Keys.Return));
+                MainWindow.Handle(main, "remoteNavTB_KeyDown", page, new KeyEventArgs(Keys.Return));
                 Assert.Equal(5, grid.Rows.Count);
 
                 HashSet<int> selected = Field<HashSet<int>>(main, "selectedRemoteRows");
-                Handler(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(3, 1));
-                Handler(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(0, 3));
+                MainWindow.Handle(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(3, 1));
+                MainWindow.Handle(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(0, 3));
                 Assert.Equal(new[] { 102, 104 }, selected.OrderBy(r => r));
-                Handler(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(0, 1));
+                MainWindow.Handle(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal(new[] { 104 }, selected);
-                Handler(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
+                MainWindow.Handle(main, "RemotesTabRemotesGrid_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
                 Assert.Equal(new[] { 101 }, selected);
 
                 DataGridView header = (DataGridView)main.Controls.Find("remotesTabRemotesHeaderGrid", true)[0];
-                Handler(main, "RemotesTabRemotesHeaderGrid_CellClick", header, new DataGridViewCellEventArgs(0, 0));
+                MainWindow.Handle(main, "RemotesTabRemotesHeaderGrid_CellClick", header, new DataGridViewCellEventArgs(0, 0));
                 Assert.Equal(105, selected.Count);
-                Handler(main, "RemotesTabRemotesHeaderGrid_CellClick", header, new DataGridViewCellEventArgs(0, 0));
+                MainWindow.Handle(main, "RemotesTabRemotesHeaderGrid_CellClick", header, new DataGridViewCellEventArgs(0, 0));
                 Assert.Empty(selected);
 
                 // J17: a used remote's row flashes, the others keep their colour.

@@ -981,6 +981,7 @@ namespace PrivoZa
 					else if (time == 0)
 					{
 						ms = 1;
+						time = 1;
 						corrected = true;
 					}
 
@@ -1071,6 +1072,7 @@ namespace PrivoZa
 					else if (time == 0)
 					{
 						ms = 1;
+						time = 1;
 						corrected = true;
 					}
 
@@ -1158,6 +1160,7 @@ namespace PrivoZa
 					else if (time == 0)
 					{
 						ms = 1;
+						time = 1;
 						corrected = true;
 					}
 
@@ -1246,6 +1249,7 @@ namespace PrivoZa
 					else if (time == 0)
 					{
 						ms = 1;
+						time = 1;
 						corrected = true;
 					}
 

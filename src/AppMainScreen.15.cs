@@ -120,7 +120,7 @@ namespace PrivoZa
                 hourTemp = etStartDate.Hour;
                 minuteTemp = etStartDate.Minute;
                 if (t == 0) t = monthTemp;
-                etStartDate = new DateTime(yearTemp, t, dayTemp, hourTemp, minuteTemp, 0);
+                etStartDate = new DateTime(yearTemp, t, Math.Min(dayTemp, DateTime.DaysInMonth(yearTemp, t)), hourTemp, minuteTemp, 0);
             }
             else
             {
@@ -185,7 +185,7 @@ namespace PrivoZa
                 hourTemp = etStartDate.Hour;
                 minuteTemp = etStartDate.Minute;
                 if (t == 0) t = yearTemp;
-                etStartDate = new DateTime(t, monthTemp, dayTemp, hourTemp, minuteTemp, 0);
+                etStartDate = new DateTime(t, monthTemp, Math.Min(dayTemp, DateTime.DaysInMonth(t, monthTemp)), hourTemp, minuteTemp, 0);
             }
             else
             {
@@ -399,7 +399,7 @@ namespace PrivoZa
                 hourTemp = etEndDate.Hour;
                 minuteTemp = etEndDate.Minute;
                 if (t == 0) t = monthTemp;
-                etEndDate = new DateTime(yearTemp, t, dayTemp, hourTemp, minuteTemp, 0);
+                etEndDate = new DateTime(yearTemp, t, Math.Min(dayTemp, DateTime.DaysInMonth(yearTemp, t)), hourTemp, minuteTemp, 0);
             }
             else
             {
@@ -457,7 +457,7 @@ namespace PrivoZa
                 hourTemp = etEndDate.Hour;
                 minuteTemp = etEndDate.Minute;
                 if (t == 0) t = yearTemp;
-                etEndDate = new DateTime(t, monthTemp, dayTemp, hourTemp, minuteTemp, 0);
+                etEndDate = new DateTime(t, monthTemp, Math.Min(dayTemp, DateTime.DaysInMonth(t, monthTemp)), hourTemp, minuteTemp, 0);
             }
             else
             {
@@ -596,6 +596,12 @@ namespace PrivoZa
                         t = 1;
                         etStartDayBox.Text = t.ToString("D2");
                     }
+                    int max = GetMaxMonthDays(etStartDate.Month, etStartDate.Year);
+                    if (t > max || t < 0)
+                    {
+                        t = max;
+                        etStartDayBox.Text = t.ToString("D2");
+                    }
                     yearTemp = etStartDate.Year;
                     monthTemp = etStartDate.Month;
                     dayTemp = etStartDate.Day;
@@ -636,12 +642,17 @@ namespace PrivoZa
                         t = 1;
                         etStartMonthBox.Text = t.ToString("D2");
                     }
+                    if (t > 12 || t < 0)
+                    {
+                        t = 12;
+                        etStartMonthBox.Text = t.ToString("D2");
+                    }
                     yearTemp = etStartDate.Year;
                     monthTemp = etStartDate.Month;
                     dayTemp = etStartDate.Day;
                     hourTemp = etStartDate.Hour;
                     minuteTemp = etStartDate.Minute;
-                    etStartDate = new DateTime(yearTemp, t, dayTemp, hourTemp, minuteTemp, 0);
+                    etStartDate = new DateTime(yearTemp, t, Math.Min(dayTemp, DateTime.DaysInMonth(yearTemp, t)), hourTemp, minuteTemp, 0);
                     
                 }
                 else
@@ -789,6 +800,12 @@ namespace PrivoZa
                         t = 1;
                         etEndDayBox.Text = t.ToString("D2");
                     }
+                    int max = GetMaxMonthDays(etEndDate.Month, etEndDate.Year);
+                    if (t > max || t < 0)
+                    {
+                        t = max;
+                        etEndDayBox.Text = t.ToString("D2");
+                    }
                     yearTemp = etEndDate.Year;
                     monthTemp = etEndDate.Month;
                     dayTemp = etEndDate.Day;
@@ -824,12 +841,17 @@ namespace PrivoZa
                         t = 1;
                         etEndMonthBox.Text = t.ToString("D2");
                     }
+                    if (t > 12 || t < 0)
+                    {
+                        t = 12;
+                        etEndMonthBox.Text = t.ToString("D2");
+                    }
                     yearTemp = etEndDate.Year;
                     monthTemp = etEndDate.Month;
                     dayTemp = etEndDate.Day;
                     hourTemp = etEndDate.Hour;
                     minuteTemp = etEndDate.Minute;
-                    etEndDate = new DateTime(yearTemp, t, dayTemp, hourTemp, minuteTemp, 0);
+                    etEndDate = new DateTime(yearTemp, t, Math.Min(dayTemp, DateTime.DaysInMonth(yearTemp, t)), hourTemp, minuteTemp, 0);
                 }
                 else
                 {

@@ -104,11 +104,18 @@ namespace PrivoZa
                     this.eventsDateValueError = this.eventsDateValueError | 16;
                 }
                 // Only numeric form is checked above, so a value like month 13 still reaches the
-                // constructor, which enforces the ranges. The start date is built only when none
-                // of the five start bits (1+2+4+8+16 = 31) is set.
+                // constructor, whose refusal marks all five start boxes. The start date is built
+                // only when none of the five start bits (1+2+4+8+16 = 31) is set.
                 if ((this.eventsDateValueError & 31) == 0)
                 {
-                    this.etStartDate = new DateTime(this.yearTemp, this.monthTemp, this.dayTemp, this.hourTemp, this.minuteTemp, 0);
+                    try
+                    {
+                        this.etStartDate = new DateTime(this.yearTemp, this.monthTemp, this.dayTemp, this.hourTemp, this.minuteTemp, 0);
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        this.eventsDateValueError = this.eventsDateValueError | 31;
+                    }
                 }
                 // The temp fields are shared with the start parse, so the start DateTime must be
                 // built before these parses overwrite them.
@@ -140,7 +147,16 @@ namespace PrivoZa
                 // 992 = 32+64+128+256+512, the five end-field bits. A failed start field does not
                 // stop the end date from being built.
                 if ((this.eventsDateValueError & 992) == 0)
-                    this.etEndDate = new DateTime(this.yearTemp, this.monthTemp, this.dayTemp, this.hourTemp, this.minuteTemp, 0);
+                {
+                    try
+                    {
+                        this.etEndDate = new DateTime(this.yearTemp, this.monthTemp, this.dayTemp, this.hourTemp, this.minuteTemp, 0);
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        this.eventsDateValueError = this.eventsDateValueError | 992;
+                    }
+                }
                 // This tests the whole mask, not just the bits set in this call, so an error left
                 // from an earlier call still fails.
                 if (this.eventsDateValueError == 0)
@@ -290,6 +306,7 @@ namespace PrivoZa
             }
             this.controllerMarkTimer = new System.Timers.Timer(600.0);
             this.controllerMarkTimer.AutoReset = false;
+            this.controllerMarkTimer.SynchronizingObject = this;
             this.controllerMarkTimer.Elapsed += new ElapsedEventHandler(this.ControllerMarkTimer_Elapsed);
             this.controllerMarkTimer.Start();
         }
@@ -632,8 +649,9 @@ namespace PrivoZa
                 this.eventsTabSearchBox.Text = "";
             }
             // The filter call runs on a new thread rather than the UI thread. The lambda captures
-            // this eventsFilter array.
-            Thread filterEventThread = new Thread(() => this.startPresenter.FromEventsTab_FilterEvents(this.eventsTabSearchBox.Text, this.etStartDate, this.etEndDate, eventsFilter));
+            // this eventsFilter array and the search text read here on the UI thread.
+            string searchText = this.eventsTabSearchBox.Text;
+            Thread filterEventThread = new Thread(() => this.startPresenter.FromEventsTab_FilterEvents(searchText, this.etStartDate, this.etEndDate, eventsFilter));
             filterEventThread.Start();
         }
 

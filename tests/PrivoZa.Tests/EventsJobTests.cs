@@ -240,6 +240,30 @@ namespace PrivoZa.Tests
         }
 
         [Fact]
+        public void ADayTheTypedMonthLacksGivesTheWrongDateWarning()
+        {
+            OnMainWindow(main =>
+            {
+                Handle(main, "MenuPanelEvents_Click", null, null);
+                string[] boxes = { "etStartDayBox", "etStartMonthBox", "etStartYearBox", "etStartHourBox", "etStartMinuteBox", "etEndDayBox", "etEndMonthBox", "etEndYearBox", "etEndHourBox", "etEndMinuteBox" };
+                string[] typed = { "31", "04", "2024", "00", "00", "05", "05", "2024", "00", "00" };
+                // The user types the start day 31 first, then April.
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    TextBox box = Find<TextBox>(main, boxes[i]);
+                    box.Text = typed[i];
+                    Handle(main, boxes[i].Substring(0, 1).ToUpper() + boxes[i].Substring(1) + "_KeyUp", box, new KeyEventArgs(Keys.D0));
+                }
+
+                Handle(main, "EventsTabDateFilterButton_Click", null, null);
+
+                Label warning = Find<Label>(main, "eventsTabFilterDateWarningLabel");
+                Assert.True(warning.Visible);
+                Assert.Equal(Messages.Bledna_data, warning.Text);
+            });
+        }
+
+        [Fact]
         public void ALinkThatDropsGivesTheWarningAndTheStartWindow()
         {
             string warning = null;

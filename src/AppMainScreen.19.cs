@@ -90,6 +90,9 @@ namespace PrivoZa
             // cutOverflow false gives the full row height, so a partly clipped last row counts as
             // not visible.
             System.Drawing.Rectangle rowRect = dgv.GetRowDisplayRectangle(dgv.RowCount - 1, false);
+            // An empty rectangle means the row is not displayed at all.
+            if (rowRect.IsEmpty)
+                return false;
             return dgv.RectangleToScreen(rowRect).Bottom <=
                    dgv.RectangleToScreen(dgv.ClientRectangle).Bottom;
         }

@@ -1063,10 +1063,11 @@ namespace PrivoZa
             }
             // The filter runs on a separate thread. eventsFilter is a new array on every click, so
             // toggles made while an earlier filter thread is still running do not change that
-            // thread's criteria. etStartDate, etEndDate and the search box text are read when the
-            // thread runs, not at click time.
+            // thread's criteria. The search box text is read here on the UI thread; etStartDate
+            // and etEndDate are read when the thread runs, not at click time.
+            string searchText = eventsTabSearchBox.Text;
             Thread myThread = new Thread(() =>
-            startPresenter.FromEventsTab_FilterEvents(eventsTabSearchBox.Text, etStartDate, etEndDate, eventsFilter));
+            startPresenter.FromEventsTab_FilterEvents(searchText, etStartDate, etEndDate, eventsFilter));
             myThread.Start();
         }
 

@@ -160,7 +160,8 @@ namespace PrivoZa
             // Either condition is enough: a new scroll value of 75 or more, or the last row
             // already on screen.
             if (e.NewValue >= 75 ||
-                eventsTabEventsGrid.Rows[eventsTabEventsGrid.RowCount - 1].Displayed)
+                (eventsTabEventsGrid.RowCount > 0 &&
+                 eventsTabEventsGrid.Rows[eventsTabEventsGrid.RowCount - 1].Displayed))
             {
                 // eventsScrollRequest lets only the first qualifying scroll send the request.
                 // Later scroll events do nothing while the flag stays set.
@@ -214,10 +215,11 @@ namespace PrivoZa
             else
                 eventsFilter[4] = includeDateRange;
 
-            // The filter runs on a new thread so the click returns at once. The lambda reads
-            // eventsTabSearchBox.Text, etStartDate and etEndDate when the thread runs, not when
-            // the thread is created.
-            Thread thread = new Thread(() => startPresenter.FromEventsTab_FilterEvents(eventsTabSearchBox.Text,
+            // The filter runs on a new thread so the click returns at once. The search text is
+            // read here on the UI thread; the lambda reads etStartDate and etEndDate when the
+            // thread runs, not when the thread is created.
+            string searchText = eventsTabSearchBox.Text;
+            Thread thread = new Thread(() => startPresenter.FromEventsTab_FilterEvents(searchText,
                 etStartDate, etEndDate, eventsFilter));
             thread.Start();
         }
@@ -242,7 +244,8 @@ namespace PrivoZa
                 // the dates were accepted just above.
                 eventsFilter[4] = true;
 
-                Thread thread = new Thread(() => startPresenter.FromEventsTab_FilterEvents(eventsTabSearchBox.Text,
+                string searchText = eventsTabSearchBox.Text;
+                Thread thread = new Thread(() => startPresenter.FromEventsTab_FilterEvents(searchText,
                     etStartDate, etEndDate, eventsFilter));
                 thread.Start();
             }
@@ -290,7 +293,8 @@ namespace PrivoZa
                 eventsTabSearchBox.Text = "";
             }
 
-            Thread thread = new Thread(() => startPresenter.FromEventsTab_FilterEvents(eventsTabSearchBox.Text,
+            string searchText = eventsTabSearchBox.Text;
+            Thread thread = new Thread(() => startPresenter.FromEventsTab_FilterEvents(searchText,
                 etStartDate, etEndDate, eventsFilter));
             thread.Start();
 
@@ -318,7 +322,8 @@ namespace PrivoZa
                 // empty phrase.
                 eventsTabSearchBox.Text = "";
 
-                Thread thread = new Thread(() => startPresenter.FromEventsTab_FilterEvents(eventsTabSearchBox.Text,
+                string searchText = eventsTabSearchBox.Text;
+                Thread thread = new Thread(() => startPresenter.FromEventsTab_FilterEvents(searchText,
                     etStartDate, etEndDate, eventsFilter));
                 thread.Start();
             }

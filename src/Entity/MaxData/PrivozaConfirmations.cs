@@ -280,9 +280,10 @@ namespace PrivoZa.Entity.MaxData
                                     {
                                         // Code "00" is the common reply. The value parsed as the
                                         // confirm id is copied over the application error code,
-                                        // and no flag is set.
+                                        // and the common confirmation flag is set.
                                         case "00":
                                             appLayerErrorCode = confirmId;
+                                            commonConfirmation = true;
                                             break;
                                         case "01":
                                             basicPropertiesFactoryReset = true;

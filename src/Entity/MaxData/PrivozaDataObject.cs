@@ -72,7 +72,7 @@ namespace PrivoZa.Entity.MaxData
             string ret = "";
 
             index = dataSourceString.IndexOf(pattern);
-            if (index>=0)
+            if (index>=0 && index + 6 <= dataSourceString.Length)
             {
                 index += 6;
                 nextFieldIndex = dataSourceString.IndexOf("&", index);

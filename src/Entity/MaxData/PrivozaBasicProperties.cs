@@ -679,19 +679,27 @@ namespace PrivoZa.Entity.MaxData
                     int lastIdx = dataSourceString.IndexOf("S", index);
                     if (lastIdx > 0)
                     {
-                        String str = dataSourceString.Substring(index, lastIdx - index);
-                        // Conversion errors here are not caught, unlike in the field setters, so
-                        // they reach the caller of ParseData.
-                        confirmId = Convert.ToInt32(str, 16);
-                        if (nextFieldIndex > 0) valueLength = nextFieldIndex - (lastIdx + 1);
-                        else valueLength = dataSourceString.Length - (lastIdx + 1);
-                        // dataConfirmed becomes true only when a code follows the "S". An id
-                        // without a code leaves confirmId set but dataConfirmed false.
-                        if (valueLength > 0)
+                        try
                         {
-                            String strFirmErr = dataSourceString.Substring(lastIdx + 1, valueLength);
-                            appLayerErrorCode = Convert.ToInt32(strFirmErr, 16);
-                            dataConfirmed = true;
+                            String str = dataSourceString.Substring(index, lastIdx - index);
+                            // A malformed id or code sets bit 8192 in errorCode, as the field
+                            // setters do with theirs.
+                            confirmId = Convert.ToInt32(str, 16);
+                            if (nextFieldIndex > 0) valueLength = nextFieldIndex - (lastIdx + 1);
+                            else valueLength = dataSourceString.Length - (lastIdx + 1);
+                            // dataConfirmed becomes true only when a code follows the "S". An id
+                            // without a code leaves confirmId set but dataConfirmed false.
+                            if (valueLength > 0)
+                            {
+                                String strFirmErr = dataSourceString.Substring(lastIdx + 1, valueLength);
+                                appLayerErrorCode = Convert.ToInt32(strFirmErr, 16);
+                                dataConfirmed = true;
+                            }
+                        }
+                        catch (Exception e)
+                        {
+                            errorCode |= 8192;
+                            errorMessage = e.Message;
                         }
                     }
                 }

@@ -536,8 +536,8 @@ namespace PrivoZa.Entity.MaxData
 
         /// <summary>
         /// Value format is "&lt;hex id&gt;S&lt;hex code&gt;"; "26S00" gives confirmId 38 and
-        /// appLayerErrorCode 0. Unlike the other fields, conversion errors here are not caught and
-        /// propagate out of ParseData and the constructor.
+        /// appLayerErrorCode 0. As with the other fields, a conversion error sets its bit (2048) in
+        /// errorCode.
         /// </summary>
         private void SetConfirmation()
         {
@@ -573,30 +573,38 @@ namespace PrivoZa.Entity.MaxData
                 return;
             }
 
-            string idString = dataSourceString.Substring(index, spaceIndex - index);
-            // confirmId is set before the code is read, so it can hold a value while dataConfirmed
-            // stays false.
-            confirmId = Convert.ToInt32(idString, 16);
-
-            // 2 position - continue read error code
-            if (nextFieldIndex > 0)
+            try
             {
-                valueLength = nextFieldIndex - (spaceIndex + 1);
-            }
-            else
-            {
-                valueLength = dataSourceString.Length - (spaceIndex + 1);
-            }
+                string idString = dataSourceString.Substring(index, spaceIndex - index);
+                // confirmId is set before the code is read, so it can hold a value while
+                // dataConfirmed stays false.
+                confirmId = Convert.ToInt32(idString, 16);
 
-            if (valueLength <= 0)
-            {
-                return;
-            }
+                // 2 position - continue read error code
+                if (nextFieldIndex > 0)
+                {
+                    valueLength = nextFieldIndex - (spaceIndex + 1);
+                }
+                else
+                {
+                    valueLength = dataSourceString.Length - (spaceIndex + 1);
+                }
 
-            string codeString = dataSourceString.Substring(spaceIndex + 1, valueLength);
-            appLayerErrorCode = Convert.ToInt32(codeString, 16);
-            // Reached only when both the id and the code were converted.
-            dataConfirmed = true;
+                if (valueLength <= 0)
+                {
+                    return;
+                }
+
+                string codeString = dataSourceString.Substring(spaceIndex + 1, valueLength);
+                appLayerErrorCode = Convert.ToInt32(codeString, 16);
+                // Reached only when both the id and the code were converted.
+                dataConfirmed = true;
+            }
+            catch (Exception e)
+            {
+                errorCode |= 2048;
+                errorMessage = e.Message;
+            }
         }
     }
 }

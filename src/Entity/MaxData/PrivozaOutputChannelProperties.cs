@@ -136,7 +136,7 @@ namespace PrivoZa.Entity.MaxData
             SetConfirmation();
 
             // errorCode is a bitmask: 1 number, 2 mode, 4 activation time, 8 flags, 16 remaining
-            // time. errorMessage keeps only the text of the last failure.
+            // time, 32 confirmation. errorMessage keeps only the text of the last failure.
             return errorCode;
         }
         #endregion
@@ -427,19 +427,26 @@ namespace PrivoZa.Entity.MaxData
                     int indexSeparator = dataSourceString.IndexOf("S", index);
                     if (indexSeparator > 0)
                     {
-                        string value = dataSourceString.Substring(index, indexSeparator - index);
-                        // These conversions are outside any try, so a malformed id or code throws
-                        // out of ParseData.
-                        confirmId = Convert.ToInt32(value, 16);
-
-                        if (nextFieldIndex > 0) { valueLength = nextFieldIndex - (indexSeparator + 1); }
-                        else { valueLength = dataSourceString.Length - (indexSeparator + 1); }
-
-                        if (valueLength > 0)
+                        try
                         {
-                            string szAppCode = dataSourceString.Substring(indexSeparator + 1, valueLength);
-                            appLayerErrorCode = Convert.ToInt32(szAppCode, 16);
-                            dataConfirmed = true;
+                            string value = dataSourceString.Substring(index, indexSeparator - index);
+                            // A malformed id or code sets bit 32 in errorCode instead of throwing.
+                            confirmId = Convert.ToInt32(value, 16);
+
+                            if (nextFieldIndex > 0) { valueLength = nextFieldIndex - (indexSeparator + 1); }
+                            else { valueLength = dataSourceString.Length - (indexSeparator + 1); }
+
+                            if (valueLength > 0)
+                            {
+                                string szAppCode = dataSourceString.Substring(indexSeparator + 1, valueLength);
+                                appLayerErrorCode = Convert.ToInt32(szAppCode, 16);
+                                dataConfirmed = true;
+                            }
+                        }
+                        catch (Exception e)
+                        {
+                            errorCode |= 32;
+                            errorMessage = e.Message;
                         }
                     }
                 }

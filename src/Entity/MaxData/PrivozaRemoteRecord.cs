@@ -178,8 +178,8 @@ namespace PrivoZa.Entity.MaxData
             CompleteBindingsList();
             SetConfirmation();
 
-            // Error bits are 1 record, 2 type, 4 serial, 8 flags, 16 a button binding, and 32 a
-            // binding count mismatch.
+            // Error bits are 1 record, 2 type, 4 serial, 8 flags, 16 a button binding, 32 a
+            // binding count mismatch, and 64 the confirmation.
             return errorCode;
         }
 
@@ -638,19 +638,26 @@ namespace PrivoZa.Entity.MaxData
                     int indexSeparator = dataSourceString.IndexOf("S", index);
                     if (indexSeparator > 0)
                     {
-                        string value = dataSourceString.Substring(index, indexSeparator - index);
-                        // These conversions are outside any try, so a malformed id or code throws
-                        // out of ParseData.
-                        confirmId = Convert.ToInt32(value, 16);
-
-                        if (nextFieldIndex > 0) { valueLength = nextFieldIndex - (indexSeparator + 1); }
-                        else { valueLength = dataSourceString.Length - (indexSeparator + 1); }
-
-                        if (valueLength > 0)
+                        try
                         {
-                            string szAppCode = dataSourceString.Substring(indexSeparator + 1, valueLength);
-                            appLayerErrorCode = Convert.ToInt32(szAppCode, 16);
-                            dataConfirmed = true;
+                            string value = dataSourceString.Substring(index, indexSeparator - index);
+                            // A malformed id or code sets bit 64 in errorCode instead of throwing.
+                            confirmId = Convert.ToInt32(value, 16);
+
+                            if (nextFieldIndex > 0) { valueLength = nextFieldIndex - (indexSeparator + 1); }
+                            else { valueLength = dataSourceString.Length - (indexSeparator + 1); }
+
+                            if (valueLength > 0)
+                            {
+                                string szAppCode = dataSourceString.Substring(indexSeparator + 1, valueLength);
+                                appLayerErrorCode = Convert.ToInt32(szAppCode, 16);
+                                dataConfirmed = true;
+                            }
+                        }
+                        catch (Exception e)
+                        {
+                            errorCode |= 64;
+                            errorMessage = e.Message;
                         }
                     }
                 }

@@ -107,6 +107,10 @@ namespace PrivoZa.Tests
         {
             var remote = new PrivozaRemoteRecord("&3001=5&3002=1&3003=1234ABCD&3004=Auto&3005=@&3006=0101C02@03@04@&3007=0201@02C03@04@&3008=0301@02@03C04@&3009=0401@02@03@04C&30FF");
             Assert.Equal("&3001=5&3002=1&3003=1234ABCD&3004=Auto&3005=@&3006=0101C02@03@04@&3007=0201@02C03@04@&3008=0301@02@03C04@&3009=0401@02@03@04C&300A=&300B=&300C=&300D=&300E=&300F=&3010=&3011=&3012=&3013=&3014=&3015=&30FF", remote.DataToString());
+
+            // A remote the receiver holds with no description is written with an empty one.
+            var unnamed = new PrivozaRemoteRecord("&3001=6&3002=1&3003=1234ABCE&3004=&3005=@&3006=0101C02@03@04@&30FF");
+            Assert.StartsWith("&3001=6&3002=1&3003=1234ABCE&3004=&3005=", unnamed.DataToString());
         }
 
         [Fact]

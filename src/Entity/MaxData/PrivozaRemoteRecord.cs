@@ -20,7 +20,7 @@ namespace PrivoZa.Entity.MaxData
         public int record;
         public ERemoteType type;
         public uint serial;
-        public string description;
+        public string description = "";
         public bool remoteAddingLock;
         public bool administrativeLock;
         /// <summary>

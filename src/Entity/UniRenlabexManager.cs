@@ -122,6 +122,7 @@ namespace PrivoZa.Entity
                         {
                             if(dataToProcess.ElementAt(k+5).Equals('='))
                             {
+                                end = false;
                                 k+=5;
                                 k = dataToProcess.IndexOf('&', k);
                                 if (k < 0)
@@ -192,7 +193,7 @@ namespace PrivoZa.Entity
                 else
                 {
                     // Przerwanie odczytu ze względu na niekompletne dane
-                    notConsumedString += dataToProcess;
+                    notConsumedString += (i >= 0) ? dataToProcess.Substring(i) : dataToProcess;
                     break;
                 }
             }

@@ -103,6 +103,16 @@ namespace PrivoZa.Tests
         }
 
         [Fact]
+        public void RecordsAfterAConfirmedOneOrACutTagAreEachReadOnce()
+        {
+            var outputs = UniRenlabexManager.ParseAPP("&1001=1&1002=A&10FF&1001=2&1002=B&10FF=2S0&1001=3&1002=C&10FF").Cast<PrivozaOutputChannelProperties>();
+            Assert.Equal(new[] { "1 A", "2 B", "3 C" }, outputs.Select(o => o.number + " " + o.name));
+
+            Assert.Single(UniRenlabexManager.ParseAPP("&1001=4&1002=D&10FF&10"));
+            Assert.Equal(5, Single<PrivozaOutputChannelProperties>("01=5&1002=E&10FF").number);
+        }
+
+        [Fact]
         public void RemoteWriteListsAllSixteenBindingTags()
         {
             var remote = new PrivozaRemoteRecord("&3001=5&3002=1&3003=1234ABCD&3004=Auto&3005=@&3006=0101C02@03@04@&3007=0201@02C03@04@&3008=0301@02@03C04@&3009=0401@02@03@04C&30FF");

@@ -124,6 +124,7 @@ namespace PrivoZa.Helpers
         {
             if (sender.ConnectionStatus == BluetoothConnectionStatus.Disconnected)
             {
+                connected = false;
                 DeviceDisconnected();
             }
         }
@@ -155,8 +156,11 @@ namespace PrivoZa.Helpers
                 {
                     // DetachBuffer hands the bytes to the write and leaves the writer empty. When
                     // there is no tx characteristic, no event is raised at all.
-                    await txCharacteristic.WriteValueAsync(writer.DetachBuffer());
-                    DataSended();
+                    var status = await txCharacteristic.WriteValueAsync(writer.DetachBuffer());
+                    if (status == GattCommunicationStatus.Success)
+                        DataSended();
+                    else
+                        DataSendingFail();
                 }
                 writer.Dispose();
             }

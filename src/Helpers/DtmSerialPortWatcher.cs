@@ -25,6 +25,7 @@ namespace PrivoZa.Helpers
         private int portIndex = 0;
         private int smDiscover = 0;
         private string responsePattern;
+        private volatile bool stopRequested = false;
 
         /// <summary>
         /// ToList copies the values, so callers get a snapshot that later discoveries do not
@@ -104,11 +105,11 @@ namespace PrivoZa.Helpers
                 switch (smDiscover)
                 {
                     case 0:
-                        if (portIndex < availablePorts.Length)
+                        if (portIndex < availablePorts.Length && !stopRequested)
                         {
-                            serialPort.PortName = availablePorts[portIndex];
                             try
                             {
+                                serialPort.PortName = availablePorts[portIndex];
                                 if (!serialPort.IsOpen)
                                 {
                                     serialPort.Open();
@@ -145,7 +146,7 @@ namespace PrivoZa.Helpers
                 Thread.Sleep(50);
                 counter++;
             }
-            SearchStopped();
+            if (!stopRequested) SearchStopped();
         }
 
         /// <summary>
@@ -160,6 +161,7 @@ namespace PrivoZa.Helpers
             {
                 availablePorts = SerialPort.GetPortNames();
                 portIndex = 0;
+                stopRequested = false;
                 searching = true;
             }
             worker = new BackgroundWorker();
@@ -182,6 +184,7 @@ namespace PrivoZa.Helpers
                         {
                             availablePorts = SerialPort.GetPortNames();
                             portIndex = 0;
+                            stopRequested = false;
                             searching = true;
                         }
                         ExaminePorts(queryData);
@@ -192,6 +195,7 @@ namespace PrivoZa.Helpers
 
         public void StopSearchingDevices()
         {
+            stopRequested = true;
             worker?.CancelAsync();
             SearchStopped();
         }
@@ -201,9 +205,9 @@ namespace PrivoZa.Helpers
             // Clearing searching routes later replies to DataReceived instead of the discovery
             // check.
             searching = false;
-            serialPort.PortName = comPort;
             try
             {
+                serialPort.PortName = comPort;
                 if (!serialPort.IsOpen)
                 {
                     serialPort.Open();

@@ -18,7 +18,7 @@ using static PrivoZa.Tests.MainWindow;
 namespace PrivoZa.Tests
 {
     /// <summary>
-    /// The events section (J33-J38): StartPresenter with recording screens on the Bluetooth
+    /// The events section: StartPresenter with recording screens on the Bluetooth
     /// stand-in, as the main window joins it.
     /// </summary>
     public class EventsJobTests : IDisposable

@@ -425,7 +425,7 @@ namespace PrivoZa.Tests
             Assert.False(Find("outTabSaveButton").Visible);
         }
 
-        // J18: after a valid save the page is clean, the saved values its baseline.
+        // After a valid save the page is clean, the saved values its baseline.
         [Fact]
         public void SavedChannelsStayShownAndTheOtherMenusOpen()
         {

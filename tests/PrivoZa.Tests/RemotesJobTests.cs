@@ -117,7 +117,6 @@ namespace PrivoZa.Tests
         static string Bindings(PrivozaRemoteRecord r) =>
             string.Join(" ", r.buttonsBindings.OrderBy(b => b.buttonNumber).Select(b => b.buttonNumber + ":" + string.Join(",", b.channelAction) + (b.GetEnablesBle() ? "+" : "")));
 
-        // J11
         [Fact]
         public void ThreePressesOfANewRemoteAddItAndSaveStoresItWhereAndAsTheUserChose()
         {
@@ -141,7 +140,7 @@ namespace PrivoZa.Tests
             Assert.Equal("Pilot Ewa", stored.description);
         }
 
-        // J11 through the main window: PILOTY → DODAJ, three presses, the position and description
+        // Adding through the main window: PILOTY → DODAJ, three presses, the position and description
         // set in the adding list, ZAPISZ.
         [Fact]
         public void ThreePressesOnTheAddingPageOfTheMainWindowAddTheRemote()
@@ -188,7 +187,6 @@ namespace PrivoZa.Tests
             }
         }
 
-        // J11
         [Fact]
         public void WhileAddingAKnownRemoteOrAnotherTypeIsWarnedAboutAndCancelStoresNothing()
         {
@@ -208,7 +206,6 @@ namespace PrivoZa.Tests
             Assert.Equal(5, Stored().Count);
         }
 
-        // J12
         [Fact]
         public void EditOfOneRemoteSavesItsBindingsBleDescriptionAndLocks()
         {
@@ -234,7 +231,6 @@ namespace PrivoZa.Tests
             Assert.Equal("1:3,0,0,0 2:0,3,0,0 3:0,0,0,2 4:0,0,0,3+", Bindings(stored));
         }
 
-        // J12
         [Fact]
         public void EditOfSeveralRemotesShowsDifferingBindingsUnsetAndChangesOnlyWhatIsSet()
         {
@@ -256,7 +252,6 @@ namespace PrivoZa.Tests
             Assert.True(stored.Single(r => r.record == 3).administrativeLock);
         }
 
-        // J12
         [Fact]
         public void EditOfRemotesOfMixedTypesIsRefused()
         {
@@ -268,7 +263,6 @@ namespace PrivoZa.Tests
             Assert.Empty(screen.Calls(nameof(Recorder.SetWorkingOnControllerBindings)));
         }
 
-        // J12 [B]
         [Fact]
         public void EditInFileModeIsSavedInTheBackupFile()
         {
@@ -290,7 +284,6 @@ namespace PrivoZa.Tests
             Assert.Equal(new[] { 3, 0, 1, 0 }, stored.buttonsBindings.Single(b => b.buttonNumber == 5).channelAction);
         }
 
-        // J13
         [Fact]
         public void DeleteRemovesTheSelectedRemotesOrAllOfThemFromTheReceiver()
         {
@@ -306,7 +299,6 @@ namespace PrivoZa.Tests
             Assert.Empty(Stored());
         }
 
-        // J14
         [Fact]
         public void CutRemotesPasteIntoFreeRecordsAndAPresentSerialIsRefused()
         {
@@ -326,7 +318,6 @@ namespace PrivoZa.Tests
             Assert.Equal(new uint[] { 0x1234ABCD, 0x1234ABCE, 0x2A3B4C5D, 0x5E6F7081, 0x5E6F7082 }, Serials(stored));
         }
 
-        // J14 [B]
         [Fact]
         public void RemotesCopiedFromTheReceiverPasteIntoABackupFile()
         {
@@ -345,7 +336,6 @@ namespace PrivoZa.Tests
             presenter = null;
         }
 
-        // J15 [B], J16
         [Fact]
         public void RemotesExportedToCfbiOrABackupImportAndSaveIntoAnotherFile()
         {
@@ -377,7 +367,6 @@ namespace PrivoZa.Tests
             Assert.Equal("Hex magazyn & warsztat", stored.Last().description);
         }
 
-        // J15
         [Fact]
         public void ImportIntoTheReceiverIsSavedThereAndAnEmptyFileHasNothingToImport()
         {
@@ -401,7 +390,6 @@ namespace PrivoZa.Tests
             Assert.Empty(Listed(screen));
         }
 
-        // J17
         [Fact]
         public void AKnownRemoteIsMarkedWhenShowingUsedRemotesIsOn()
         {
@@ -415,7 +403,6 @@ namespace PrivoZa.Tests
             Assert.Equal(3, presenter.GetControllerPage(0x5E6F7082, 2));
         }
 
-        // J10
         [Fact]
         public void PrintWritesThePreviewPageOfTheShownRemotes()
         {
@@ -430,7 +417,7 @@ namespace PrivoZa.Tests
         }
         static T Field<T>(AppMainScreen main, string name) => (T)typeof(AppMainScreen).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
 
-        // J8: the main window on a backup file with 105 remotes, one page holding 100.
+        // The main window on a backup file with 105 remotes, one page holding 100.
         [Fact]
         public void RemotesPageMovesAndRowAndHeaderClicksSelectAndDeselect()
         {
@@ -477,7 +464,7 @@ namespace PrivoZa.Tests
                 MainWindow.Handle(main, "RemotesTabRemotesHeaderGrid_CellClick", header, new DataGridViewCellEventArgs(0, 0));
                 Assert.Empty(selected);
 
-                // J17: a used remote's row flashes, the others keep their colour.
+                // A used remote's row flashes, the others keep their colour.
                 main.MarkController(0xC0000 + 103);
                 Assert.Equal(Field<System.Drawing.Color>(main, "accentColor"), grid.Rows[2].DefaultCellStyle.BackColor);
                 Assert.NotEqual(grid.Rows[2].DefaultCellStyle.BackColor, grid.Rows[0].DefaultCellStyle.BackColor);

@@ -50,7 +50,7 @@ namespace PrivoZa.Tests
             }
         }
 
-        // J7: the program ends cleanly when its first start window is closed.
+        // The program ends cleanly when its first start window is closed.
         [Fact]
         public void ClosingTheFirstStartWindowEndsTheProgram()
         {

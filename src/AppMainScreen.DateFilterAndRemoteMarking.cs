@@ -38,17 +38,17 @@ namespace PrivoZa
                 this.eventsTabFilterDateWarningLabel.Visible = false;
                 try
                 {
-                    this.yearTemp = Convert.ToInt32(this.etStartDate.Year);
-                    this.monthTemp = Convert.ToInt32(this.etStartDate.Month);
-                    this.dayTemp = Convert.ToInt32(this.etStartDate.Day);
-                    this.hourTemp = Convert.ToInt32(this.etStartDate.Hour);
-                    this.minuteTemp = Convert.ToInt32(this.etStartDate.Minute);
+                    this.yearTemp = this.etStartDate.Year;
+                    this.monthTemp = this.etStartDate.Month;
+                    this.dayTemp = this.etStartDate.Day;
+                    this.hourTemp = this.etStartDate.Hour;
+                    this.minuteTemp = this.etStartDate.Minute;
                     this.etStartDate = new DateTime(this.yearTemp, this.monthTemp, this.dayTemp, this.hourTemp, this.minuteTemp, 0);
-                    this.yearTemp = Convert.ToInt32(this.etEndDate.Year);
-                    this.monthTemp = Convert.ToInt32(this.etEndDate.Month);
-                    this.dayTemp = Convert.ToInt32(this.etEndDate.Day);
-                    this.hourTemp = Convert.ToInt32(this.etEndDate.Hour);
-                    this.minuteTemp = Convert.ToInt32(this.etEndDate.Minute);
+                    this.yearTemp = this.etEndDate.Year;
+                    this.monthTemp = this.etEndDate.Month;
+                    this.dayTemp = this.etEndDate.Day;
+                    this.hourTemp = this.etEndDate.Hour;
+                    this.minuteTemp = this.etEndDate.Minute;
                     this.etEndDate = new DateTime(this.yearTemp, this.monthTemp, this.dayTemp, this.hourTemp, this.minuteTemp, 0);
                 }
                 catch

@@ -590,15 +590,15 @@ namespace PrivoZa
 								outChannelWorkMode[0] = outputProperties.mode;
 								switch (outputProperties.mode)
 								{
-									case (byte)DeviceModes.Bistable:
+									case (int)DeviceModes.Bistable:
 										outTabMode1Button.Text = bistableMode;
 										outTabTime1Panel.Visible = false;
 										break;
-									case (byte)DeviceModes.Monostable:
+									case (int)DeviceModes.Monostable:
 										outTabMode1Button.Text = monostableMode;
 										outTabTime1Panel.Visible = true;
 										break;
-									case (byte)DeviceModes.Momentary:
+									case (int)DeviceModes.Momentary:
 										outTabMode1Button.Text = momentaryMode;
 										outTabTime1Panel.Visible = false;
 										break;
@@ -639,15 +639,15 @@ namespace PrivoZa
 								outChannelWorkMode[1] = outputProperties.mode;
 								switch (outputProperties.mode)
 								{
-									case (byte)DeviceModes.Bistable:
+									case (int)DeviceModes.Bistable:
 										outTabMode2Button.Text = bistableMode;
 										outTabTime2Panel.Visible = false;
 										break;
-									case (byte)DeviceModes.Monostable:
+									case (int)DeviceModes.Monostable:
 										outTabMode2Button.Text = monostableMode;
 										outTabTime2Panel.Visible = true;
 										break;
-									case (byte)DeviceModes.Momentary:
+									case (int)DeviceModes.Momentary:
 										outTabMode2Button.Text = momentaryMode;
 										outTabTime2Panel.Visible = false;
 										break;
@@ -686,15 +686,15 @@ namespace PrivoZa
 								outChannelWorkMode[2] = outputProperties.mode;
 								switch (outputProperties.mode)
 								{
-									case (byte)DeviceModes.Bistable:
+									case (int)DeviceModes.Bistable:
 										outTabMode3Button.Text = bistableMode;
 										outTabTime3Panel.Visible = false;
 										break;
-									case (byte)DeviceModes.Monostable:
+									case (int)DeviceModes.Monostable:
 										outTabMode3Button.Text = monostableMode;
 										outTabTime3Panel.Visible = true;
 										break;
-									case (byte)DeviceModes.Momentary:
+									case (int)DeviceModes.Momentary:
 										outTabMode3Button.Text = momentaryMode;
 										outTabTime3Panel.Visible = false;
 										break;
@@ -733,15 +733,15 @@ namespace PrivoZa
 								outChannelWorkMode[3] = outputProperties.mode;
 								switch (outputProperties.mode)
 								{
-									case (byte)DeviceModes.Bistable:
+									case (int)DeviceModes.Bistable:
 										outTabMode4Button.Text = bistableMode;
 										outTabTime4Panel.Visible = false;
 										break;
-									case (byte)DeviceModes.Monostable:
+									case (int)DeviceModes.Monostable:
 										outTabMode4Button.Text = monostableMode;
 										outTabTime4Panel.Visible = true;
 										break;
-									case (byte)DeviceModes.Momentary:
+									case (int)DeviceModes.Momentary:
 										outTabMode4Button.Text = momentaryMode;
 										outTabTime4Panel.Visible = false;
 										break;

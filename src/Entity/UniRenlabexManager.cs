@@ -318,7 +318,7 @@ namespace PrivoZa.Entity
 
                         try
                         {
-                            ushort crc = CalculateModbusCrc(rxByteBuffer, ((int)rxDataSize) + 5);
+                            ushort crc = CalculateModbusCrc(rxByteBuffer, rxDataSize + 5);
 
                             if (crc == rxDataCrc)
                             {
@@ -358,7 +358,7 @@ namespace PrivoZa.Entity
             ushort crc = 0xffff;
             for (ushort pos = 0; pos < size; pos++)
             {
-                crc ^= (ushort)frameByte[pos];
+                crc ^= frameByte[pos];
 
                 for (byte i = 8; i != 0; i--)
                 {

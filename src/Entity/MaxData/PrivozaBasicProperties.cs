@@ -454,7 +454,7 @@ namespace PrivoZa.Entity.MaxData
                         byte[] converter = System.Text.Encoding.ASCII.GetBytes(str);
                         // Keeps only the low six bits, which strips the 0x40 carrier. The bits
                         // 0x01 and 0x02 also give the two radio module flags below.
-                        radioConfig = (int)(converter[0] & 0x3f); // the first most significant character defines the package
+                        radioConfig = converter[0] & 0x3f; // the first most significant character defines the package
                         if ((converter[0] & 0x01) > 0) shr433OnBoard = true;
                         else shr433OnBoard = false;
                         if ((converter[0] & 0x02) > 0) shr868OnBoard = true;

@@ -902,8 +902,7 @@ namespace PrivoZa
             // registering an encoding provider.
             System.Text.Encoding enc = System.Text.Encoding.GetEncoding("Windows-1250");
             byte[] bytes = enc.GetBytes(this.reTabDescriptionBox.Text);
-            int byteslen = bytes.Length;
-            this.reTabDescriptionCharCnt.Text = "[" + byteslen.ToString() + "/56]";
+            this.reTabDescriptionCharCnt.Text = "[" + bytes.Length.ToString() + "/56]";
             // Position is sent with every description change, so the presenter always receives the
             // two together.
             this.startPresenter.FromAddRemoteTab_UpdateControllerDescription(this.reTabPositionBox.Text, this.reTabDescriptionBox.Text);

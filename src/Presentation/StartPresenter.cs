@@ -796,9 +796,7 @@ namespace PrivoZa.Presentation
                 {
                     if (positionsToExport.Contains(record))
                     {
-                        PrivozaRemoteRecord _remote = new PrivozaRemoteRecord();
-                        _remote = receiversControllers[record];
-                        exportList.Add(_remote);
+                        exportList.Add(receiversControllers[record]);
                     }
                 }
 

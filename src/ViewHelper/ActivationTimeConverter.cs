@@ -9,9 +9,7 @@ namespace PrivoZa.ViewHelper
             int newTime = time * 100;
             int seconds = newTime / 1000;
             int minutes = seconds / 60;
-            String str = minutes.ToString("D2");
-
-            return str;
+            return minutes.ToString("D2");
         }
 
         public static string GetSeconds(int time)
@@ -19,9 +17,7 @@ namespace PrivoZa.ViewHelper
             int newTime = time * 100;
             int seconds = newTime / 1000;
             int sec = seconds % 60;
-            String str = sec.ToString("D2");
-
-            return str;
+            return sec.ToString("D2");
         }
 
         public static string GetTens(int time)
@@ -29,9 +25,7 @@ namespace PrivoZa.ViewHelper
             int newTime = time * 100;
             int miliseconds = newTime % 1000;
             int tens = miliseconds / 100;
-            String str = tens.ToString("D1");
-
-            return str;
+            return tens.ToString("D1");
         }
 
         public static string GetChannelActivationTime(int time)
@@ -43,9 +37,7 @@ namespace PrivoZa.ViewHelper
             int miliseconds = newTime % 1000;
             int tens = miliseconds / 100;
 
-            String str = minutes.ToString("D2") + ":" + r_sec.ToString("D2") + "." + tens.ToString("D1");
-
-            return str;
+            return minutes.ToString("D2") + ":" + r_sec.ToString("D2") + "." + tens.ToString("D1");
         }
     }
 }

@@ -38,8 +38,7 @@ namespace PrivoZa.Entity.MaxData {
         public override string DataToString() {
             // The PIN goes out as uppercase hex with no padding. For example, pin 1234 gives
             // "&7001=4D2&70FF".
-            string str = "&7001=" + this.pin.ToString("X") + "&70FF";
-            return str;
+            return "&7001=" + this.pin.ToString("X") + "&70FF";
         } // Конец метода DataToString().
 
         /// <summary>Метод выполняет разбор строки данных.</summary>

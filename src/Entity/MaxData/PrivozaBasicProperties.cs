@@ -708,22 +708,18 @@ namespace PrivoZa.Entity.MaxData
 
         private String GetFirmwareVersion()
         {
-            String ret = "";
             int integerPart = (int)firmwareVersion;
             double fractionalPart = firmwareVersion - integerPart;
-            ret = ((int)(fractionalPart * 100)).ToString("X2") + integerPart.ToString("X2");
-            return ret;
+            return ((int)(fractionalPart * 100)).ToString("X2") + integerPart.ToString("X2");
         }
 
         private String GetHardwareConfiguration()
         {
-            string ret = "";
             byte[] converter = new byte[1];
             converter[0] = 0x40;
             if (shr433OnBoard == true) converter[0] |= 0x01;
             if (shr868OnBoard == true) converter[0] |= 0x02;
-            ret = System.Text.Encoding.ASCII.GetString(converter);
-            return ret;
+            return System.Text.Encoding.ASCII.GetString(converter);
         }
 
         /// <summary>
@@ -733,7 +729,6 @@ namespace PrivoZa.Entity.MaxData
         /// </summary>
         private String GetByteFlags()
         {
-            string ret = "";
             byte[] converter = new byte[2];
             converter[0] = 0x40;
             converter[1] = 0x40;
@@ -748,8 +743,7 @@ namespace PrivoZa.Entity.MaxData
             if (autoSettingsSendingAfterConnect == true) converter[1] |= 0x04;
             if (autoBleOff == true) converter[1] |= 0x08;
             if (timeHasBeenChangedInTheLastHour == true) converter[1] |= 0x10;
-            ret = System.Text.Encoding.ASCII.GetString(converter);
-            return ret;
+            return System.Text.Encoding.ASCII.GetString(converter);
         }
     }
 }

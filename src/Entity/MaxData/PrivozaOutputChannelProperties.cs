@@ -457,7 +457,6 @@ namespace PrivoZa.Entity.MaxData
         /// </summary>
         private string GetBitFlags()
         {
-            string packet = "";
             // Starting at 0x40 keeps the byte a printable ASCII character, '@' when no flag is
             // set. The bits are 0x01 state, 0x02 doubleClick and 0x04 rememberOutState; state plus
             // rememberOutState gives 0x45, 'E'.
@@ -467,9 +466,7 @@ namespace PrivoZa.Entity.MaxData
             if (doubleClick == true) flags[0] |= 0x02;
             if (rememberOutState == true) flags[0] |= 0x04;
 
-            packet = System.Text.Encoding.ASCII.GetString(flags);
-
-            return packet;
+            return System.Text.Encoding.ASCII.GetString(flags);
         }
         #endregion
     }

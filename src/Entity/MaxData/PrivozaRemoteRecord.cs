@@ -752,7 +752,6 @@ namespace PrivoZa.Entity.MaxData
         /// </summary>
         private string GetBitFlags()
         {
-            string packet = "";
             // The 0x40 base keeps the byte a printable ASCII character. Both locks set give 0x43,
             // 'C'.
             Byte[] flags = { 0x40 };
@@ -760,9 +759,7 @@ namespace PrivoZa.Entity.MaxData
             if (remoteAddingLock == true) flags[0] |= 0x01;
             if (administrativeLock == true) flags[0] |= 0x02;
 
-            packet = System.Text.Encoding.ASCII.GetString(flags);
-
-            return packet;
+            return System.Text.Encoding.ASCII.GetString(flags);
         }
 
         /// <summary>

@@ -13,9 +13,7 @@ namespace PrivoZa.Entity.MaxData
         {
             // Each request is one tag and value with no closing tag. The value here is always 0,
             // giving "&5001=0".
-            string packet = "&5001=" + ((int)0).ToString("x");
-            
-            return packet;
+            return "&5001=0";
         }
 
         /// <summary>
@@ -26,9 +24,7 @@ namespace PrivoZa.Entity.MaxData
         public static string FetchOutputChannel(int chNumber = 0)
         {
             // The channel is written in lower-case hex, so channel 10 is sent as "&5002=a".
-            string packet = "&5002=" + chNumber.ToString("x");
-            
-            return packet;
+            return "&5002=" + chNumber.ToString("x");
         }
 
         /// <summary>
@@ -43,11 +39,11 @@ namespace PrivoZa.Entity.MaxData
             // "&5004=Z5".
             if(absoluteValue == true)
             {
-                packet = "&5004=" + (number).ToString("X");
+                packet = "&5004=" + number.ToString("X");
             }
             else
             {
-                packet = "&5004=Z" + (number).ToString("X");
+                packet = "&5004=Z" + number.ToString("X");
             }
 
             return packet;
@@ -60,9 +56,7 @@ namespace PrivoZa.Entity.MaxData
         /// <returns></returns>
         public static string FetchRemotes(int record = 0)
         {
-            string packet = "&5005=" + (record).ToString("x");
-
-            return packet;
+            return "&5005=" + record.ToString("x");
         }
 
         public static string FetchChannelActivation(int number, int action)
@@ -87,15 +81,11 @@ namespace PrivoZa.Entity.MaxData
         /// </summary>
         public static string FetchFactoryBasicSettings()
         {
-            string packet = "&5201=" + ((int)0).ToString("x");
-
-            return packet;
+            return "&5201=0";
         }
 
         public static string FetchFactorySettings() {
-            string packet = "&5208=" + ((int)0).ToString("x");
-
-            return packet;
+            return "&5208=0";
         }
 
         /// <summary>
@@ -105,24 +95,21 @@ namespace PrivoZa.Entity.MaxData
         /// <returns>Ciąg znaków z żądaniem</returns>
         public static string FetchFactoryChannelsSettings(int number = 0)
         {
-            string packet = "&5202=" + (number).ToString("X");
-            return packet;
+            return "&5202=" + number.ToString("X");
         }
         /// <summary>
         /// Metoda wysyla żądanie usunięcia rekordu ze zdarzeń
         /// </summary>
         public static string FetchDeleteEvents(int number = 0)
         {
-            string packet = "&5204=" + (number).ToString("X");
-            return packet;
+            return "&5204=" + number.ToString("X");
         }
         /// <summary>
         /// Metoda wysyla żądanie usunięcia rekordu pilota
         /// </summary>
         public static string FetchDeleteRemotes(int number = 0)
         {
-            string packet = "&5205=" + (number).ToString("X");
-            return packet;
+            return "&5205=" + number.ToString("X");
         }
 
         /// <summary>
@@ -131,8 +118,7 @@ namespace PrivoZa.Entity.MaxData
         public static string FetchAuthority(int pin)
         {
             // The PIN is sent as hex, so 1234 goes out as "&7001=4D2".
-            string packet = "&7001=" + (pin).ToString("X");
-            return packet;
+            return "&7001=" + pin.ToString("X");
         }
 
         /// <summary>
@@ -140,8 +126,7 @@ namespace PrivoZa.Entity.MaxData
         /// </summary>
         public static string FetchFirmwareUpdate(int cCommand)
         {
-            string packet = "&6001=" + (cCommand).ToString("X");
-            return packet;
+            return "&6001=" + cCommand.ToString("X");
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Net.NetworkInformation;
 using System.Text;
 using System.Timers;
 using System.Windows.Forms;
+using PrivoZa.Entity.MaxData;
 using PrivoZa.Helpers.UiData;
 using System.IO.Ports;
 
@@ -594,7 +595,7 @@ namespace PrivoZa
             // being edited. Mode code 0 is bistable, the same code the cancel handler maps to
             // bistableMode.
             CloseOutChannelModeSelector(currentlySettedOutChannelMode);
-            SetOutChannelMode(currentlySettedOutChannelMode, 0);
+            SetOutChannelMode(currentlySettedOutChannelMode, (int)DeviceModes.Bistable);
         }
 
         /// <summary>
@@ -606,7 +607,7 @@ namespace PrivoZa
             CloseOutChannelModeSelector(currentlySettedOutChannelMode);
             // Mode code 1 is monostable, the only mode for which the cancel handler shows the time
             // panel.
-            SetOutChannelMode(currentlySettedOutChannelMode, 1);
+            SetOutChannelMode(currentlySettedOutChannelMode, (int)DeviceModes.Monostable);
         }
 
         /// <summary>
@@ -617,7 +618,7 @@ namespace PrivoZa
         {
             CloseOutChannelModeSelector(currentlySettedOutChannelMode);
             // Mode code 2 is momentary.
-            SetOutChannelMode(currentlySettedOutChannelMode, 2);
+            SetOutChannelMode(currentlySettedOutChannelMode, (int)DeviceModes.Momentary);
         }
 
         // wykrywa zmiane nazwy ale rowniez ma funkcje pokazujaca przyciski save/cancel

@@ -3,6 +3,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 using System;
+using PrivoZa.Entity.MaxData;
 using PrivoZa.Properties;
 
 
@@ -656,17 +657,17 @@ namespace PrivoZa
 			switch (channel)
 			{
 				case 1:
-					if (mode == 0)
+					if (mode == (int)DeviceModes.Bistable)
 					{
 						outTabMode1Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Bistabilny.ToUpper();
 						outTabTime1Panel.Visible = false;
 					}
-					else if (mode == 1)
+					else if (mode == (int)DeviceModes.Monostable)
 					{
 						outTabMode1Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Monostabilny.ToUpper() + " (mm:ss.0)";
 						outTabTime1Panel.Visible = true;
 					}
-					else if (mode == 2)
+					else if (mode == (int)DeviceModes.Momentary)
 					{
 						outTabMode1Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Chwilowy.ToUpper();
 						outTabTime1Panel.Visible = false;
@@ -675,17 +676,17 @@ namespace PrivoZa
 					break;
 
 				case 2:
-					if (mode == 0)
+					if (mode == (int)DeviceModes.Bistable)
 					{
 						outTabMode2Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Bistabilny.ToUpper();
 						outTabTime2Panel.Visible = false;
 					}
-					else if (mode == 1)
+					else if (mode == (int)DeviceModes.Monostable)
 					{
 						outTabMode2Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Monostabilny.ToUpper() + " (mm:ss.0)";
 						outTabTime2Panel.Visible = true;
 					}
-					else if (mode == 2)
+					else if (mode == (int)DeviceModes.Momentary)
 					{
 						outTabMode2Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Chwilowy.ToUpper();
 						outTabTime2Panel.Visible = false;
@@ -694,17 +695,17 @@ namespace PrivoZa
 					break;
 
 				case 3:
-					if (mode == 0)
+					if (mode == (int)DeviceModes.Bistable)
 					{
 						outTabMode3Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Bistabilny.ToUpper();
 						outTabTime3Panel.Visible = false;
 					}
-					else if (mode == 1)
+					else if (mode == (int)DeviceModes.Monostable)
 					{
 						outTabMode3Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Monostabilny.ToUpper() + " (mm:ss.0)";
 						outTabTime3Panel.Visible = true;
 					}
-					else if (mode == 2)
+					else if (mode == (int)DeviceModes.Momentary)
 					{
 						outTabMode3Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Chwilowy.ToUpper();
 						outTabTime3Panel.Visible = false;
@@ -713,17 +714,17 @@ namespace PrivoZa
 					break;
 
 				case 4:
-					if (mode == 0)
+					if (mode == (int)DeviceModes.Bistable)
 					{
 						outTabMode4Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Bistabilny.ToUpper();
 						outTabTime4Panel.Visible = false;
 					}
-					else if (mode == 1)
+					else if (mode == (int)DeviceModes.Monostable)
 					{
 						outTabMode4Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Monostabilny.ToUpper() + " (mm:ss.0)";
 						outTabTime4Panel.Visible = true;
 					}
-					else if (mode == 2)
+					else if (mode == (int)DeviceModes.Momentary)
 					{
 						outTabMode4Button.Text = Messages.Tryb.ToUpper() + " " + Messages.Chwilowy.ToUpper();
 						outTabTime4Panel.Visible = false;
@@ -912,7 +913,7 @@ namespace PrivoZa
 
 			// Only mode 1 has a duration. In any other mode the boxes are ignored and the check
 			// always passes.
-			if (outChannelWorkMode[0] == 1)
+			if (outChannelWorkMode[0] == (int)DeviceModes.Monostable)
 			{
 				try
 				{
@@ -1017,7 +1018,7 @@ namespace PrivoZa
 		{
 			bool retVal = true;
 
-			if (outChannelWorkMode[1] == 1)
+			if (outChannelWorkMode[1] == (int)DeviceModes.Monostable)
 			{
 				try
 				{
@@ -1105,7 +1106,7 @@ namespace PrivoZa
 		{
 			bool retVal = true;
 
-			if (outChannelWorkMode[2] == 1)
+			if (outChannelWorkMode[2] == (int)DeviceModes.Monostable)
 			{
 				try
 				{
@@ -1193,7 +1194,7 @@ namespace PrivoZa
 		{
 			bool retVal = true;
 
-			if (outChannelWorkMode[3] == 1)
+			if (outChannelWorkMode[3] == (int)DeviceModes.Monostable)
 			{
 				try
 				{

@@ -150,11 +150,11 @@ namespace PrivoZa.Entity
                                     // names must match those written by SaveBackupData and
                                     // ModifyOutputsSettings, case included.
                                     if (subnode.InnerText.Equals("Bistable"))
-                                        properties.mode = 0;
+                                        properties.mode = (int)DeviceModes.Bistable;
                                     if (subnode.InnerText.Equals("Monostable"))
-                                        properties.mode = 1;
+                                        properties.mode = (int)DeviceModes.Monostable;
                                     if (subnode.InnerText.Equals("Momentary"))
-                                        properties.mode = 2;
+                                        properties.mode = (int)DeviceModes.Momentary;
                                 }
                                 if (subnode.Name.Equals("Activation_time") && subnode.InnerText.Length>0)
                                 {
@@ -668,11 +668,11 @@ namespace PrivoZa.Entity
                                         // Text outside the three names keeps the previous mode and
                                         // does not flag an error.
                                         if (subnode.InnerText.Equals("Bistable"))
-                                            properties.mode = 0;
+                                            properties.mode = (int)DeviceModes.Bistable;
                                         if (subnode.InnerText.Equals("Monostable"))
-                                            properties.mode = 1;
+                                            properties.mode = (int)DeviceModes.Monostable;
                                         if (subnode.InnerText.Equals("Momentary"))
-                                            properties.mode = 2;
+                                            properties.mode = (int)DeviceModes.Momentary;
                                     }
                                     if (subnode.Name.Equals("Activation_time") && subnode.InnerText.Length > 0)
                                     {
@@ -1136,11 +1136,11 @@ namespace PrivoZa.Entity
                                     // Unknown mode text keeps the previous mode without flagging
                                     // an error.
                                     if (subnode.InnerText.Equals("Bistable"))
-                                        properties.mode = 0;
+                                        properties.mode = (int)DeviceModes.Bistable;
                                     if (subnode.InnerText.Equals("Monostable"))
-                                        properties.mode = 1;
+                                        properties.mode = (int)DeviceModes.Monostable;
                                     if (subnode.InnerText.Equals("Momentary"))
-                                        properties.mode = 2;
+                                        properties.mode = (int)DeviceModes.Momentary;
                                 }
                                 if (subnode.Name.Equals("Activation_time") && subnode.InnerText.Length > 0)
                                 {
@@ -1600,11 +1600,11 @@ namespace PrivoZa.Entity
                                         // Unknown mode text keeps the previous mode without
                                         // flagging an error.
                                         if (subnode.InnerText.Equals("Bistable"))
-                                            properties.mode = 0;
+                                            properties.mode = (int)DeviceModes.Bistable;
                                         if (subnode.InnerText.Equals("Monostable"))
-                                            properties.mode = 1;
+                                            properties.mode = (int)DeviceModes.Monostable;
                                         if (subnode.InnerText.Equals("Momentary"))
-                                            properties.mode = 2;
+                                            properties.mode = (int)DeviceModes.Momentary;
                                     }
                                     if (subnode.Name.Equals("Activation_time") && subnode.InnerText.Length > 0)
                                     {
@@ -2026,13 +2026,13 @@ namespace PrivoZa.Entity
                     content += "<Description><![CDATA["+property.name+"]]></Description>";
                     
                     // Modes 0, 1 and 2 map to the three names the reader recognises.
-                    if (property.mode == 0)
+                    if (property.mode == (int)DeviceModes.Bistable)
                         value = "Bistable";
                     else
-                        if(property.mode == 1)
+                        if(property.mode == (int)DeviceModes.Monostable)
                             value = "Monostable";
                         else
-                            if (property.mode == 2)
+                            if (property.mode == (int)DeviceModes.Momentary)
                                 value = "Momentary";
                     content += "<Mode>" + value + "</Mode>";
                     content += "<Activation_time>" + property.activationTime.ToString() + "</Activation_time>";
@@ -2570,17 +2570,17 @@ namespace PrivoZa.Entity
                         if (node.Name.Equals("Mode"))
                         {
                             // A mode other than 0, 1 or 2 leaves the existing text in place.
-                            if (settings.mode == 0)
+                            if (settings.mode == (int)DeviceModes.Bistable)
                             {
                                 node.InnerText = "Bistable";
                             }
                             else
-                                if (settings.mode == 1)
+                                if (settings.mode == (int)DeviceModes.Monostable)
                             {
                                 node.InnerText = "Monostable";
                             }
                             else
-                                if (settings.mode == 2)
+                                if (settings.mode == (int)DeviceModes.Momentary)
                             {
                                 node.InnerText = "Momentary";
                             }
@@ -2635,10 +2635,10 @@ namespace PrivoZa.Entity
 
                         el = doc.CreateElement("Mode");
                         // In a new element, any mode other than 0 or 1 is written as Momentary.
-                        if (settings.mode == 0)
+                        if (settings.mode == (int)DeviceModes.Bistable)
                             el.InnerText = "Bistable";
                         else
-                            if (settings.mode == 1)
+                            if (settings.mode == (int)DeviceModes.Monostable)
                             el.InnerText = "Monostable";
                         else
                             el.InnerText = "Momentary";

@@ -87,11 +87,11 @@ namespace PrivoZa.Entity
                         string col1 = ocp.number.ToString();
                         string col2 = ocp.name;
                         string col3 = "";
-                        if (ocp.mode == 0) col3 = Messages.Bistabilny;
-                        if (ocp.mode == 1) col3 = Messages.Monostabilny;
-                        if (ocp.mode == 2) col3 = Messages.Chwilowy;
+                        if (ocp.mode == (int)DeviceModes.Bistable) col3 = Messages.Bistabilny;
+                        if (ocp.mode == (int)DeviceModes.Monostable) col3 = Messages.Monostabilny;
+                        if (ocp.mode == (int)DeviceModes.Momentary) col3 = Messages.Chwilowy;
                         string col4 = ActivationTimeConverter.GetChannelActivationTime(ocp.activationTime);
-                        if (ocp.mode == 0 || ocp.mode == 2)
+                        if (ocp.mode == (int)DeviceModes.Bistable || ocp.mode == (int)DeviceModes.Momentary)
                             col4 = "";
                         string col5 = "";
                         if (ocp.rememberOutState)

@@ -313,7 +313,7 @@ namespace PrivoZa.Entity.MaxData
 
                         // In mode 1 an activation time of 0 is raised to 1. This relies on mode
                         // having been parsed first.
-                        if (mode == 1)
+                        if (mode == (int)DeviceModes.Monostable)
                         {
                             if (activationTime == 0)
                             {

@@ -1,3 +1,5 @@
+using PrivoZa.Entity.MaxData;
+
 namespace PrivoZa.Helpers.UiData
 {
     public class UiMaxOutputs
@@ -22,7 +24,7 @@ namespace PrivoZa.Helpers.UiData
             for (int i = 0; i < mode.Length; i++)
             {
                 // Mode 2 forces activation time to 0, and this also changes the caller's array.
-                if (mode[i] == 2)
+                if (mode[i] == (int)DeviceModes.Momentary)
                 {
                     this.activationTime[i] = 0;
                 }

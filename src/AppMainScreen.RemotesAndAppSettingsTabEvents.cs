@@ -565,10 +565,10 @@ namespace PrivoZa
             switch (action)
             {
                 case -1: name = Messages.Bez_zmian.ToUpper(); break;
-                case 0: name = Messages.Brak.ToUpper(); break;
-                case 1: name = Messages.Tylko_zalacz.ToUpper(); break;
-                case 2: name = Messages.Tylko_wylacz.ToUpper(); break;
-                case 3: name = Messages.Wyzwol.ToUpper(); break;
+                case (int)Controller.DataField.eBC.NO_LAUNCH: name = Messages.Brak.ToUpper(); break;
+                case (int)Controller.DataField.eBC.ALWAYS_ON: name = Messages.Tylko_zalacz.ToUpper(); break;
+                case (int)Controller.DataField.eBC.ALWAYS_OFF: name = Messages.Tylko_wylacz.ToUpper(); break;
+                case (int)Controller.DataField.eBC.LAUNCH: name = Messages.Wyzwol.ToUpper(); break;
             }
             return name;
         }

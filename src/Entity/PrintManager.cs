@@ -159,46 +159,46 @@ namespace PrivoZa.Entity
                         {
                             //CH1 - Calculate column 7
 
-                            if (bab.channelAction[0] == 3)
+                            if (bab.channelAction[0] == (int)Controller.DataField.eBC.LAUNCH)
                                 col7_Ch1_TOGGLE.Add(bab.buttonNumber);
 
-                            if (bab.channelAction[0] == 2)
+                            if (bab.channelAction[0] == (int)Controller.DataField.eBC.ALWAYS_OFF)
                                 col7_Ch1_OFF.Add(bab.buttonNumber);
 
-                            if (bab.channelAction[0] == 1)
+                            if (bab.channelAction[0] == (int)Controller.DataField.eBC.ALWAYS_ON)
                                 col7_Ch1_ON.Add(bab.buttonNumber);
 
                             //CH2 - Calculate column 8
 
-                            if (bab.channelAction[1] == 3)
+                            if (bab.channelAction[1] == (int)Controller.DataField.eBC.LAUNCH)
                                 col8_Ch2_TOGGLE.Add(bab.buttonNumber);
 
-                            if (bab.channelAction[1] == 2)
+                            if (bab.channelAction[1] == (int)Controller.DataField.eBC.ALWAYS_OFF)
                                 col8_Ch2_OFF.Add(bab.buttonNumber);
 
-                            if (bab.channelAction[1] == 1)
+                            if (bab.channelAction[1] == (int)Controller.DataField.eBC.ALWAYS_ON)
                                 col8_Ch2_ON.Add(bab.buttonNumber);
 
                             //CH3 - Calculate column 9
 
-                            if (bab.channelAction[2] == 3)
+                            if (bab.channelAction[2] == (int)Controller.DataField.eBC.LAUNCH)
                                 col9_Ch3_TOGGLE.Add(bab.buttonNumber);
 
-                            if (bab.channelAction[2] == 2)
+                            if (bab.channelAction[2] == (int)Controller.DataField.eBC.ALWAYS_OFF)
                                 col9_Ch3_OFF.Add(bab.buttonNumber);
 
-                            if (bab.channelAction[2] == 1)
+                            if (bab.channelAction[2] == (int)Controller.DataField.eBC.ALWAYS_ON)
                                 col9_Ch3_ON.Add(bab.buttonNumber);
 
                             //CH4 - Calculate culumn 10
 
-                            if (bab.channelAction[3] == 3)
+                            if (bab.channelAction[3] == (int)Controller.DataField.eBC.LAUNCH)
                                 col10_Ch4_TOGGLE.Add(bab.buttonNumber);
 
-                            if (bab.channelAction[3] == 2)
+                            if (bab.channelAction[3] == (int)Controller.DataField.eBC.ALWAYS_OFF)
                                 col10_Ch4_OFF.Add(bab.buttonNumber);
 
-                            if (bab.channelAction[3] == 1)
+                            if (bab.channelAction[3] == (int)Controller.DataField.eBC.ALWAYS_ON)
                                 col10_Ch4_ON.Add(bab.buttonNumber);
                         }
 

@@ -272,7 +272,7 @@ namespace PrivoZa.Entity
                         }
                         else
                         {
-                            rResult.Status = 3;
+                            rResult.Status = TransportLayerParserResultStatus.ERROR_OLD_PROTOCOL;
                             rxState = 0;
                         }
                         break;
@@ -322,7 +322,7 @@ namespace PrivoZa.Entity
 
                             if (crc == rxDataCrc)
                             {
-                                rResult.Status = 0;
+                                rResult.Status = TransportLayerParserResultStatus.OK;
                                 if (rxByteBuffer[2] == 0x01)
                                 {
                                     rResult.Protocol = EAppProtocol.APUDTM_1;

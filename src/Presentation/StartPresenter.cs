@@ -1946,7 +1946,7 @@ namespace PrivoZa.Presentation
             if (whatNewFilePath.Equals("okok"))
             {
                 string htmlFileLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Privoza\\";
-                if (theme == 0) htmlFileLocation += "update_log_light.html";
+                if (theme == (int)EThemeId.LIGHT) htmlFileLocation += "update_log_light.html";
                 else htmlFileLocation += "update_log_dark.html";
                 mainView.ShowWhatNewInffo(htmlFileLocation);
             }
@@ -4566,15 +4566,15 @@ namespace PrivoZa.Presentation
             {
                 switch (btnBindings.channelAction[x])
                 {
-                    case 1:
+                    case (int)Controller.DataField.eBC.ALWAYS_ON:
                         result += receiverOutputs[x + 1].name + " - " + Messages.Zalaczono + ", ";
                         out1StateNeeded[x] = true;
                         break;
-                    case 2:
+                    case (int)Controller.DataField.eBC.ALWAYS_OFF:
                         result += receiverOutputs[x + 1].name + " - " + Messages.Wylaczono + ", ";
                         out1StateNeeded[x] = true;
                         break;
-                    case 3:
+                    case (int)Controller.DataField.eBC.LAUNCH:
                         result += receiverOutputs[x + 1].name + " - " + Messages.Wysterowano + ", ";
                         out1StateNeeded[x] = true;
                         break;

@@ -786,21 +786,21 @@ namespace PrivoZa.Entity.MaxData
 
                     // All four letters use the binding's single enablesBle, which matches how the
                     // parser keeps one value per binding.
-                    if (this.buttonsBindings[bindRecord - 1].channelAction[i] == 1)
+                    if (this.buttonsBindings[bindRecord - 1].channelAction[i] == (int)Controller.DataField.eBC.ALWAYS_ON)
                     {
                         if (this.buttonsBindings[bindRecord - 1].enablesBle == 1)
                             packet += "E";
                         else
                             packet += "A";
                     }
-                    else if (this.buttonsBindings[bindRecord - 1].channelAction[i] == 2)
+                    else if (this.buttonsBindings[bindRecord - 1].channelAction[i] == (int)Controller.DataField.eBC.ALWAYS_OFF)
                     {
                         if (this.buttonsBindings[bindRecord - 1].enablesBle == 1)
                             packet += "F";
                         else
                             packet += "B";
                     }
-                    else if (this.buttonsBindings[bindRecord - 1].channelAction[i] == 3)
+                    else if (this.buttonsBindings[bindRecord - 1].channelAction[i] == (int)Controller.DataField.eBC.LAUNCH)
                     {
                         if (this.buttonsBindings[bindRecord - 1].enablesBle == 1)
                             packet += "G";

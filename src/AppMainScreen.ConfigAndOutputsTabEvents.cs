@@ -486,26 +486,26 @@ namespace PrivoZa
 
         private void OutTabMode1Button_Click(object sender, EventArgs e)
         {
-            // One selector panel serves all four channels, and currentlySettedOutChannelMode
+            // One selector panel serves all four channels, and modeSelectorChannel
             // records which channel it is open for. A click on the same channel closes it. A click
             // on another channel closes it for the old number first, then reopens it for the new
             // one, so the old number must still be set when Close is called.
             if (outTabChannelModePanel.Visible == false)
             {
-                currentlySettedOutChannelMode = 1;
-                SetOutChannelModeSelector(currentlySettedOutChannelMode);
+                modeSelectorChannel = 1;
+                SetOutChannelModeSelector(modeSelectorChannel);
             }
             else
             {
-                if (currentlySettedOutChannelMode == 1)
+                if (modeSelectorChannel == 1)
                 {
-                    CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                    CloseOutChannelModeSelector(modeSelectorChannel);
                 }
                 else
                 {
-                    CloseOutChannelModeSelector(currentlySettedOutChannelMode);
-                    currentlySettedOutChannelMode = 1;
-                    SetOutChannelModeSelector(currentlySettedOutChannelMode);
+                    CloseOutChannelModeSelector(modeSelectorChannel);
+                    modeSelectorChannel = 1;
+                    SetOutChannelModeSelector(modeSelectorChannel);
                 }
             }
         }
@@ -517,20 +517,20 @@ namespace PrivoZa
         {
             if (outTabChannelModePanel.Visible == false)
             {
-                currentlySettedOutChannelMode = 2;
-                SetOutChannelModeSelector(currentlySettedOutChannelMode);
+                modeSelectorChannel = 2;
+                SetOutChannelModeSelector(modeSelectorChannel);
             }
             else
             {
-                if (currentlySettedOutChannelMode == 2)
+                if (modeSelectorChannel == 2)
                 {
-                    CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                    CloseOutChannelModeSelector(modeSelectorChannel);
                 }
                 else
                 {
-                    CloseOutChannelModeSelector(currentlySettedOutChannelMode);
-                    currentlySettedOutChannelMode = 2;
-                    SetOutChannelModeSelector(currentlySettedOutChannelMode);
+                    CloseOutChannelModeSelector(modeSelectorChannel);
+                    modeSelectorChannel = 2;
+                    SetOutChannelModeSelector(modeSelectorChannel);
                 }
             }
         }
@@ -542,20 +542,20 @@ namespace PrivoZa
         {
             if (outTabChannelModePanel.Visible == false)
             {
-                currentlySettedOutChannelMode = 3;
-                SetOutChannelModeSelector(currentlySettedOutChannelMode);
+                modeSelectorChannel = 3;
+                SetOutChannelModeSelector(modeSelectorChannel);
             }
             else
             {
-                if (currentlySettedOutChannelMode == 3)
+                if (modeSelectorChannel == 3)
                 {
-                    CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                    CloseOutChannelModeSelector(modeSelectorChannel);
                 }
                 else
                 {
-                    CloseOutChannelModeSelector(currentlySettedOutChannelMode);
-                    currentlySettedOutChannelMode = 3;
-                    SetOutChannelModeSelector(currentlySettedOutChannelMode);
+                    CloseOutChannelModeSelector(modeSelectorChannel);
+                    modeSelectorChannel = 3;
+                    SetOutChannelModeSelector(modeSelectorChannel);
                 }
             }
         }
@@ -567,20 +567,20 @@ namespace PrivoZa
         {
             if (outTabChannelModePanel.Visible == false)
             {
-                currentlySettedOutChannelMode = 4;
-                SetOutChannelModeSelector(currentlySettedOutChannelMode);
+                modeSelectorChannel = 4;
+                SetOutChannelModeSelector(modeSelectorChannel);
             }
             else
             {
-                if (currentlySettedOutChannelMode == 4)
+                if (modeSelectorChannel == 4)
                 {
-                    CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                    CloseOutChannelModeSelector(modeSelectorChannel);
                 }
                 else
                 {
-                    CloseOutChannelModeSelector(currentlySettedOutChannelMode);
-                    currentlySettedOutChannelMode = 4;
-                    SetOutChannelModeSelector(currentlySettedOutChannelMode);
+                    CloseOutChannelModeSelector(modeSelectorChannel);
+                    modeSelectorChannel = 4;
+                    SetOutChannelModeSelector(modeSelectorChannel);
                 }
             }
         }
@@ -591,11 +591,11 @@ namespace PrivoZa
         /// </summary>
         private void OutTabBistableModeButton_Click(object sender, EventArgs e)
         {
-            // The selector is closed while currentlySettedOutChannelMode still names the channel
+            // The selector is closed while modeSelectorChannel still names the channel
             // being edited. Mode code 0 is bistable, the same code the cancel handler maps to
             // bistableMode.
-            CloseOutChannelModeSelector(currentlySettedOutChannelMode);
-            SetOutChannelMode(currentlySettedOutChannelMode, (int)DeviceModes.Bistable);
+            CloseOutChannelModeSelector(modeSelectorChannel);
+            SetOutChannelMode(modeSelectorChannel, (int)DeviceModes.Bistable);
         }
 
         /// <summary>
@@ -604,10 +604,10 @@ namespace PrivoZa
         /// </summary>
         private void OutTabMonostableModeButton_Click(object sender, EventArgs e)
         {
-            CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+            CloseOutChannelModeSelector(modeSelectorChannel);
             // Mode code 1 is monostable, the only mode for which the cancel handler shows the time
             // panel.
-            SetOutChannelMode(currentlySettedOutChannelMode, (int)DeviceModes.Monostable);
+            SetOutChannelMode(modeSelectorChannel, (int)DeviceModes.Monostable);
         }
 
         /// <summary>
@@ -616,9 +616,9 @@ namespace PrivoZa
         /// </summary>
         private void OutTabMomentaryModeButton_Click(object sender, EventArgs e)
         {
-            CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+            CloseOutChannelModeSelector(modeSelectorChannel);
             // Mode code 2 is momentary.
-            SetOutChannelMode(currentlySettedOutChannelMode, (int)DeviceModes.Momentary);
+            SetOutChannelMode(modeSelectorChannel, (int)DeviceModes.Momentary);
         }
 
         // wykrywa zmiane nazwy ale rowniez ma funkcje pokazujaca przyciski save/cancel

@@ -1576,7 +1576,7 @@ namespace PrivoZa
         private System.Timers.Timer bonusTimer;
         private System.Timers.Timer controllerMarkTimer;
         private System.Drawing.Point currentEditedChannelMode;
-        private int currentlySettedOutChannelMode;
+        private int modeSelectorChannel;
         private int yearTemp;
         private int monthTemp;
         private int dayTemp;

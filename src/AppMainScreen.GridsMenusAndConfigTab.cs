@@ -210,7 +210,7 @@ namespace PrivoZa
                 currentMenuPosition = 2;
                 // Closes the output mode selector, keeping the current mode; the Outputs handler
                 // skips this because the selector lives on that panel.
-                CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                CloseOutChannelModeSelector(modeSelectorChannel);
                 CloseChannelModeSelection();
                 reTabChannelModeSelectorPanel.Visible = false;
                 ClearRemoteRowsSelection();
@@ -312,7 +312,7 @@ namespace PrivoZa
                 // remoteAddingMode, so it is not set here.
                 SetControllersHeader();
                 currentMenuPosition = 0;
-                CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                CloseOutChannelModeSelector(modeSelectorChannel);
                 CloseChannelModeSelection();
                 reTabChannelModeSelectorPanel.Visible = false;
             }
@@ -418,7 +418,7 @@ namespace PrivoZa
                 panelEvents.BringToFront();
                 panelEvents.Visible = true;
                 currentMenuPosition = 3;
-                CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                CloseOutChannelModeSelector(modeSelectorChannel);
                 CloseChannelModeSelection();
                 reTabChannelModeSelectorPanel.Visible = false;
                 ClearRemoteRowsSelection();
@@ -470,7 +470,7 @@ namespace PrivoZa
                 panelFile.BringToFront();
                 panelFile.Visible = true;
                 currentMenuPosition = 4;
-                CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                CloseOutChannelModeSelector(modeSelectorChannel);
                 CloseChannelModeSelection();
                 reTabChannelModeSelectorPanel.Visible = false;
                 ClearRemoteRowsSelection();
@@ -522,7 +522,7 @@ namespace PrivoZa
                 panelConsole.Visible = false;
                 panelDisconnect.BringToFront();
                 panelDisconnect.Visible = true;
-                CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                CloseOutChannelModeSelector(modeSelectorChannel);
                 CloseChannelModeSelection();
                 reTabChannelModeSelectorPanel.Visible = false;
                 ClearRemoteRowsSelection();
@@ -573,7 +573,7 @@ namespace PrivoZa
                 panelConsole.Visible = false;
                 panelAppSettings.BringToFront();
                 panelAppSettings.Visible = true;
-                CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+                CloseOutChannelModeSelector(modeSelectorChannel);
                 CloseChannelModeSelection();
                 reTabChannelModeSelectorPanel.Visible = false;
                 ClearRemoteRowsSelection();
@@ -919,9 +919,8 @@ namespace PrivoZa
         /// </summary>
         private void ConfigTabNameBox_TextChanged(object sender, EventArgs e)
         {
-            byte[] sparePass = Encoding.GetEncoding("Windows-1250").GetBytes(configTabNameBox.Text);
-            int templ = sparePass.Length;
-            configTabNameCharCounterLabel.Text = "[" + templ + "/60]";
+            byte[] nameBytes = Encoding.GetEncoding("Windows-1250").GetBytes(configTabNameBox.Text);
+            configTabNameCharCounterLabel.Text = "[" + nameBytes.Length + "/60]";
             ShowConfigTabSaveButtons(CheckConfigTabForChanges());
         }
 

@@ -395,7 +395,7 @@ namespace PrivoZa
             outChannelNames[1] = outTabChName2Box.Text;
             outChannelNames[2] = outTabChName3Box.Text;
             outChannelNames[3] = outTabChName4Box.Text;
-            CloseOutChannelModeSelector(currentlySettedOutChannelMode);
+            CloseOutChannelModeSelector(modeSelectorChannel);
             ShowOutChannelsTabSaveButtons(CheckOutChannelsTabForChanges());
         }
 

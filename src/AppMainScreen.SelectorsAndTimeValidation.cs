@@ -747,16 +747,16 @@ namespace PrivoZa
 		/// </summary>
 		private void SetBindingPanelSize(int size)
 		{
-			int reFix = reTabButtonsPanel.Size.Width;
+			int panelWidth = reTabButtonsPanel.Size.Width;
 			if (size == 0)
 			{
-				reTabButtonsPanel.Size = new System.Drawing.Size(reFix, BINDING_PANEL_SHORT_HEIGHT);
+				reTabButtonsPanel.Size = new System.Drawing.Size(panelWidth, BINDING_PANEL_SHORT_HEIGHT);
 				reTabLowerPanel.Location = new System.Drawing.Point(30, BINDING_LOWER_PANEL_SHORT_LOCATION);
 				reTabActionExplanationPanel.Location = new System.Drawing.Point(30, BINDING_LOWER_PANEL_SHORT_LOCATION + reTabLowerPanel.Height + 20);
 			}
 			else
 			{
-				reTabButtonsPanel.Size = new System.Drawing.Size(reFix, BINDING_PANEL_LONG_HEIGHT);
+				reTabButtonsPanel.Size = new System.Drawing.Size(panelWidth, BINDING_PANEL_LONG_HEIGHT);
 				reTabLowerPanel.Location = new System.Drawing.Point(30, BINDING_LOWER_PANEL_LONG_LOCATION);
 				reTabActionExplanationPanel.Location = new System.Drawing.Point(30, BINDING_LOWER_PANEL_LONG_LOCATION + reTabLowerPanel.Height + 20);
 			}

@@ -25,13 +25,13 @@ namespace PrivoZa.Helpers
         string whatNewFileNameLight = "update_log_light.html";
         string whatNewFileNameDark = "update_log_dark.html";
 
-        public RenlabexOnlineUpdateManager(string filePath)
+        public RenlabexOnlineUpdateManager(string baseUrl)
         {
-            baseAddress = filePath;
-            configFileAddress = filePath + "/" + configFileName;
-            whatNewAddress = filePath + "/" + whatNewFileName;
-            whatNewAddressLight = filePath + "/" + whatNewFileNameLight;
-            whatNewAddressDark = filePath + "/" + whatNewFileNameDark;
+            baseAddress = baseUrl;
+            configFileAddress = baseUrl + "/" + configFileName;
+            whatNewAddress = baseUrl + "/" + whatNewFileName;
+            whatNewAddressLight = baseUrl + "/" + whatNewFileNameLight;
+            whatNewAddressDark = baseUrl + "/" + whatNewFileNameDark;
         }
 
         /// <returns> Returns version of firmware update file available in internet -1 - no configuration file available </returns>

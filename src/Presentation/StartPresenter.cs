@@ -845,8 +845,8 @@ namespace PrivoZa.Presentation
 
                     if (controllersRecords.Count > 1)
                     {
-                        bool remoteAdministrativeLock = controllersWorkList[controllersRecords[0]].remoteAddingLock;
-                        bool systemAdministrativeLock = controllersWorkList[controllersRecords[0]].administrativeLock;
+                        bool firstRemoteAddingLock = controllersWorkList[controllersRecords[0]].remoteAddingLock;
+                        bool firstAdministrativeLock = controllersWorkList[controllersRecords[0]].administrativeLock;
                         controllersWorkList[controllersRecords[0]].buttonsBindings.Sort(CompareButtons);
                         PrivozaButtonActionBindings[] firstControllerBindings = controllersWorkList[controllersRecords[0]].buttonsBindings.ToArray();
                         List<PrivozaButtonActionBindings> bindings = new List<PrivozaButtonActionBindings>();
@@ -866,17 +866,17 @@ namespace PrivoZa.Presentation
                         }
 
                         //---wyszukiwanie różnic między pilotami
-                        bool adminLockSame = true;
-                        bool systemLockSame = true;
+                        bool remoteAddingLockSame = true;
+                        bool administrativeLockSame = true;
                         foreach (int record in controllersWorkList.Keys)
                         {
-                            if (controllersWorkList[record].remoteAddingLock != remoteAdministrativeLock)
+                            if (controllersWorkList[record].remoteAddingLock != firstRemoteAddingLock)
                             {
-                                adminLockSame = false;
+                                remoteAddingLockSame = false;
                             }
-                            if (controllersWorkList[record].administrativeLock != systemAdministrativeLock)
+                            if (controllersWorkList[record].administrativeLock != firstAdministrativeLock)
                             {
-                                systemLockSame = false;
+                                administrativeLockSame = false;
                             }
                             for (int x = 0; x < controllersWorkList[record].buttonsBindings.Count; x++)
                             {
@@ -935,28 +935,28 @@ namespace PrivoZa.Presentation
                             }
                         }
 
-                        int remoteAdministrativeLockToSet, systemAdministrativeLockToSet;
-                        if (adminLockSame)
+                        int remoteAddingLockToSet, administrativeLockToSet;
+                        if (remoteAddingLockSame)
                         {
-                            if (remoteAdministrativeLock) remoteAdministrativeLockToSet = 1;
-                            else remoteAdministrativeLockToSet = 0;
+                            if (firstRemoteAddingLock) remoteAddingLockToSet = 1;
+                            else remoteAddingLockToSet = 0;
                         }
                         else
                         {
-                            remoteAdministrativeLockToSet = -1;//checkbox nie jest wypełniony
+                            remoteAddingLockToSet = -1;//checkbox nie jest wypełniony
                         }
-                        if (systemLockSame)
+                        if (administrativeLockSame)
                         {
-                            if (systemAdministrativeLock) systemAdministrativeLockToSet = 1;
-                            else systemAdministrativeLockToSet = 0;
+                            if (firstAdministrativeLock) administrativeLockToSet = 1;
+                            else administrativeLockToSet = 0;
                         }
                         else
                         {
-                            systemAdministrativeLockToSet = -1;//checkbox nie jest wypełniony
+                            administrativeLockToSet = -1;//checkbox nie jest wypełniony
                         }
 
 
-                        mainView.SetWorkingOnControllerBindings(currentlyProcessedControllerType, bindings, remoteAdministrativeLockToSet, systemAdministrativeLockToSet, false, true, receiverProperties.autoBleOff);
+                        mainView.SetWorkingOnControllerBindings(currentlyProcessedControllerType, bindings, remoteAddingLockToSet, administrativeLockToSet, false, true, receiverProperties.autoBleOff);
                         mainView.UpdateAddingCounter(false, 0);
                         mainView.UpdateAddingRemoteInfo(true, ViewHelper.MessageManager.GetMessage(EMaxMessages.MULTIEDITION));
                         mainView.ShowAddingWarning(false, "");
@@ -966,15 +966,15 @@ namespace PrivoZa.Presentation
                     }
                     else
                     {
-                        int remoteAdministrativeLockToSet, systemAdministrativeLockToSet;
-                        if (controllersWorkList[controllersRecords[0]].remoteAddingLock) remoteAdministrativeLockToSet = 1;
-                        else remoteAdministrativeLockToSet = 0;
-                        if (controllersWorkList[controllersRecords[0]].administrativeLock) systemAdministrativeLockToSet = 1;
-                        else systemAdministrativeLockToSet = 0;
+                        int remoteAddingLockToSet, administrativeLockToSet;
+                        if (controllersWorkList[controllersRecords[0]].remoteAddingLock) remoteAddingLockToSet = 1;
+                        else remoteAddingLockToSet = 0;
+                        if (controllersWorkList[controllersRecords[0]].administrativeLock) administrativeLockToSet = 1;
+                        else administrativeLockToSet = 0;
                         mainView.SetWorkingOnControllerData(controllersWorkList[controllersRecords[0]].serial, controllersRecords[0], controllersWorkList[controllersRecords[0]].description);
                         controllersWorkList[controllersRecords[0]].buttonsBindings.Sort(CompareButtons);
                         mainView.SetWorkingOnControllerBindings(currentlyProcessedControllerType, controllersWorkList[controllersRecords[0]].buttonsBindings, 
-                            remoteAdministrativeLockToSet, systemAdministrativeLockToSet, true, false, receiverProperties.autoBleOff);
+                            remoteAddingLockToSet, administrativeLockToSet, true, false, receiverProperties.autoBleOff);
                         mainView.SetControllerEditMode(true);
                         mainView.ShowWorkingOnControllerConfiguration(true);
                     }
@@ -1059,12 +1059,12 @@ namespace PrivoZa.Presentation
                 try
                 {
                     List<int> countList = controllersWorkList.Keys.ToList();
-                    foreach (int blZero in countList)
+                    foreach (int record in countList)
                     {
                         int bindingSet = -1;
-                        for (int x = 0; x < controllersWorkList[blZero].buttonsBindings.Count; x++)
+                        for (int x = 0; x < controllersWorkList[record].buttonsBindings.Count; x++)
                         {
-                            if (controllersWorkList[blZero].buttonsBindings[x].buttonNumber == buttonNumber)
+                            if (controllersWorkList[record].buttonsBindings[x].buttonNumber == buttonNumber)
                             {
                                 bindingSet = x;
                                 break;
@@ -1072,7 +1072,7 @@ namespace PrivoZa.Presentation
                         }
                         if (bindingSet >= 0)
                         {
-                            controllersWorkList[blZero].buttonsBindings[bindingSet].channelAction[channel] = action;
+                            controllersWorkList[record].buttonsBindings[bindingSet].channelAction[channel] = action;
                         }
                     }
                 }
@@ -1131,12 +1131,12 @@ namespace PrivoZa.Presentation
                 try
                 {
                     List<int> countList = controllersWorkList.Keys.ToList();
-                    foreach (int blZero in countList)
+                    foreach (int record in countList)
                     {
                         int bindingSet = -1;
-                        for (int x = 0; x < controllersWorkList[blZero].buttonsBindings.Count; x++)
+                        for (int x = 0; x < controllersWorkList[record].buttonsBindings.Count; x++)
                         {
-                            if (controllersWorkList[blZero].buttonsBindings[x].buttonNumber == buttonNumber)
+                            if (controllersWorkList[record].buttonsBindings[x].buttonNumber == buttonNumber)
                             {
                                 bindingSet = x;
                                 break;
@@ -1144,7 +1144,7 @@ namespace PrivoZa.Presentation
                         }
                         if (bindingSet >= 0)
                         {
-                            controllersWorkList[blZero].buttonsBindings[bindingSet].enablesBle = action;
+                            controllersWorkList[record].buttonsBindings[bindingSet].enablesBle = action;
                         }
                     }
                 }
@@ -1225,32 +1225,32 @@ namespace PrivoZa.Presentation
                 controllerRecordsToWipe.Clear();
 
                 List<int> countList = controllersWorkList.Keys.ToList();
-                foreach (int blZero in countList)
+                foreach (int record in countList)
                 {
                     if (remoteAddingLock == 0)
                     {
-                        controllersWorkList[blZero].remoteAddingLock = false;
+                        controllersWorkList[record].remoteAddingLock = false;
                     }
                     else if (remoteAddingLock == 1)
                     {
-                        controllersWorkList[blZero].remoteAddingLock = true;
+                        controllersWorkList[record].remoteAddingLock = true;
                     }
 
                     if (administrativeLock == 0)
                     {
-                        controllersWorkList[blZero].administrativeLock = false;
+                        controllersWorkList[record].administrativeLock = false;
                     }
                     else if (administrativeLock == 1)
                     {
-                        controllersWorkList[blZero].administrativeLock = true;
+                        controllersWorkList[record].administrativeLock = true;
                     }
 
                     //----usuwanie pilotów o rozpoznanych seriach---------
                     foreach (int rec in receiversControllers.Keys)
                     {
-                        if (receiversControllers[rec].serial == controllersWorkList[blZero].serial)
+                        if (receiversControllers[rec].serial == controllersWorkList[record].serial)
                         {
-                            if (rec != blZero)
+                            if (rec != record)
                             {
                                 controllerRecordsToWipe.Add(rec);
                                 break;
@@ -1334,9 +1334,9 @@ namespace PrivoZa.Presentation
         {
             bool result = false;
             List<int> countList = receiversControllers.Keys.ToList();
-            foreach (int blZero in countList)
+            foreach (int record in countList)
             {
-                if (receiversControllers[blZero].serial == serial)
+                if (receiversControllers[record].serial == serial)
                 {
                     result = true;
                     break;
@@ -1354,9 +1354,9 @@ namespace PrivoZa.Presentation
         {
             bool result = false;
             List<int> countList = controllersWorkList.Keys.ToList();
-            foreach (int blZero in countList)
+            foreach (int record in countList)
             {
-                if (controllersWorkList[blZero].serial == serial)
+                if (controllersWorkList[record].serial == serial)
                 {
                     result = true;
                     break;
@@ -1503,41 +1503,41 @@ namespace PrivoZa.Presentation
                 printData.content = BackupContent.OUTPUT_SETTINGS;
                 if(!offlineWork) printData.basicProperties = receiverProperties;
                 else printData.basicProperties = fileData.basicProperties;
-                PrivozaOutputChannelProperties out1 = new PrivozaOutputChannelProperties();
-                out1.number = 1;
-                out1.name = uiMax.name[0];
-                out1.mode = uiMax.mode[0];
-                out1.activationTime = uiMax.activationTime[0];
-                out1.rememberOutState = uiMax.bistableRemeber[0];
-                out1.doubleClick = uiMax.doublePress[0];
-                printData.outChannelsSettings[1] = out1;
+                PrivozaOutputChannelProperties outputChannel = new PrivozaOutputChannelProperties();
+                outputChannel.number = 1;
+                outputChannel.name = uiMax.name[0];
+                outputChannel.mode = uiMax.mode[0];
+                outputChannel.activationTime = uiMax.activationTime[0];
+                outputChannel.rememberOutState = uiMax.bistableRemeber[0];
+                outputChannel.doubleClick = uiMax.doublePress[0];
+                printData.outChannelsSettings[1] = outputChannel;
 
-                out1 = new PrivozaOutputChannelProperties();
-                out1.number = 2;
-                out1.name = uiMax.name[1];
-                out1.mode = uiMax.mode[1];
-                out1.activationTime = uiMax.activationTime[1];
-                out1.rememberOutState = uiMax.bistableRemeber[1];
-                out1.doubleClick = uiMax.doublePress[1];
-                printData.outChannelsSettings[2] = out1;
+                outputChannel = new PrivozaOutputChannelProperties();
+                outputChannel.number = 2;
+                outputChannel.name = uiMax.name[1];
+                outputChannel.mode = uiMax.mode[1];
+                outputChannel.activationTime = uiMax.activationTime[1];
+                outputChannel.rememberOutState = uiMax.bistableRemeber[1];
+                outputChannel.doubleClick = uiMax.doublePress[1];
+                printData.outChannelsSettings[2] = outputChannel;
 
-                out1 = new PrivozaOutputChannelProperties();
-                out1.number = 3;
-                out1.name = uiMax.name[2];
-                out1.mode = uiMax.mode[2];
-                out1.activationTime = uiMax.activationTime[2];
-                out1.rememberOutState = uiMax.bistableRemeber[2];
-                out1.doubleClick = uiMax.doublePress[2];
-                printData.outChannelsSettings[3] = out1;
+                outputChannel = new PrivozaOutputChannelProperties();
+                outputChannel.number = 3;
+                outputChannel.name = uiMax.name[2];
+                outputChannel.mode = uiMax.mode[2];
+                outputChannel.activationTime = uiMax.activationTime[2];
+                outputChannel.rememberOutState = uiMax.bistableRemeber[2];
+                outputChannel.doubleClick = uiMax.doublePress[2];
+                printData.outChannelsSettings[3] = outputChannel;
 
-                out1 = new PrivozaOutputChannelProperties();
-                out1.number = 4;
-                out1.name = uiMax.name[3];
-                out1.mode = uiMax.mode[3];
-                out1.activationTime = uiMax.activationTime[3];
-                out1.rememberOutState = uiMax.bistableRemeber[3];
-                out1.doubleClick = uiMax.doublePress[3];
-                printData.outChannelsSettings[4] = out1;
+                outputChannel = new PrivozaOutputChannelProperties();
+                outputChannel.number = 4;
+                outputChannel.name = uiMax.name[3];
+                outputChannel.mode = uiMax.mode[3];
+                outputChannel.activationTime = uiMax.activationTime[3];
+                outputChannel.rememberOutState = uiMax.bistableRemeber[3];
+                outputChannel.doubleClick = uiMax.doublePress[3];
+                printData.outChannelsSettings[4] = outputChannel;
             }
             catch
             {
@@ -1605,41 +1605,41 @@ namespace PrivoZa.Presentation
             try
             {
                 receiverData.content = BackupContent.OUTPUT_SETTINGS;
-                PrivozaOutputChannelProperties out1 = new PrivozaOutputChannelProperties();
-                out1.number = 1;
-                out1.name = uiMax.name[0];
-                out1.mode = uiMax.mode[0];
-                out1.activationTime = uiMax.activationTime[0];
-                out1.rememberOutState = uiMax.bistableRemeber[0];
-                out1.doubleClick = uiMax.doublePress[0];
-                receiverData.outChannelsSettings[1] = out1;
+                PrivozaOutputChannelProperties outputChannel = new PrivozaOutputChannelProperties();
+                outputChannel.number = 1;
+                outputChannel.name = uiMax.name[0];
+                outputChannel.mode = uiMax.mode[0];
+                outputChannel.activationTime = uiMax.activationTime[0];
+                outputChannel.rememberOutState = uiMax.bistableRemeber[0];
+                outputChannel.doubleClick = uiMax.doublePress[0];
+                receiverData.outChannelsSettings[1] = outputChannel;
 
-                out1 = new PrivozaOutputChannelProperties();
-                out1.number = 2;
-                out1.name = uiMax.name[1];
-                out1.mode = uiMax.mode[1];
-                out1.activationTime = uiMax.activationTime[1];
-                out1.rememberOutState = uiMax.bistableRemeber[1];
-                out1.doubleClick = uiMax.doublePress[1];
-                receiverData.outChannelsSettings[2] = out1;
+                outputChannel = new PrivozaOutputChannelProperties();
+                outputChannel.number = 2;
+                outputChannel.name = uiMax.name[1];
+                outputChannel.mode = uiMax.mode[1];
+                outputChannel.activationTime = uiMax.activationTime[1];
+                outputChannel.rememberOutState = uiMax.bistableRemeber[1];
+                outputChannel.doubleClick = uiMax.doublePress[1];
+                receiverData.outChannelsSettings[2] = outputChannel;
 
-                out1 = new PrivozaOutputChannelProperties();
-                out1.number = 3;
-                out1.name = uiMax.name[2];
-                out1.mode = uiMax.mode[2];
-                out1.activationTime = uiMax.activationTime[2];
-                out1.rememberOutState = uiMax.bistableRemeber[2];
-                out1.doubleClick = uiMax.doublePress[2];
-                receiverData.outChannelsSettings[3] = out1;
+                outputChannel = new PrivozaOutputChannelProperties();
+                outputChannel.number = 3;
+                outputChannel.name = uiMax.name[2];
+                outputChannel.mode = uiMax.mode[2];
+                outputChannel.activationTime = uiMax.activationTime[2];
+                outputChannel.rememberOutState = uiMax.bistableRemeber[2];
+                outputChannel.doubleClick = uiMax.doublePress[2];
+                receiverData.outChannelsSettings[3] = outputChannel;
 
-                out1 = new PrivozaOutputChannelProperties();
-                out1.number = 4;
-                out1.name = uiMax.name[3];
-                out1.mode = uiMax.mode[3];
-                out1.activationTime = uiMax.activationTime[3];
-                out1.rememberOutState = uiMax.bistableRemeber[3];
-                out1.doubleClick = uiMax.doublePress[3];
-                receiverData.outChannelsSettings[4] = out1;
+                outputChannel = new PrivozaOutputChannelProperties();
+                outputChannel.number = 4;
+                outputChannel.name = uiMax.name[3];
+                outputChannel.mode = uiMax.mode[3];
+                outputChannel.activationTime = uiMax.activationTime[3];
+                outputChannel.rememberOutState = uiMax.bistableRemeber[3];
+                outputChannel.doubleClick = uiMax.doublePress[3];
+                receiverData.outChannelsSettings[4] = outputChannel;
             }
             catch
             {
@@ -1844,10 +1844,10 @@ namespace PrivoZa.Presentation
         /// <param name="maxConfig">Aktualne ustawienia wyświetlane na ekranie</param>
         public void FromConfigurationTab_SaveConfigurationChanges(PrivoZa.Helpers.UiData.UiMaxConfig maxConfig)
         {
-            int PINvalidation = 0;
-            if (maxConfig.gCodeOn) PINvalidation = ValidatePin(maxConfig.gCode, true);
+            int gCodeValidation = 0;
+            if (maxConfig.gCodeOn) gCodeValidation = ValidatePin(maxConfig.gCode, true);
 
-            if (PINvalidation == 0)
+            if (gCodeValidation == 0)
             {
 
                 receiverData.basicProperties = new PrivozaBasicProperties();
@@ -1881,11 +1881,11 @@ namespace PrivoZa.Presentation
             else
             {
                 string mess = "";
-                if ((PINvalidation & INCORRECT_LENGTH) != 0)
+                if ((gCodeValidation & INCORRECT_LENGTH) != 0)
                 {
                     mess += ViewHelper.MessageManager.GetMessage(EMaxMessages.G_CODE_ERROR_LENGTH) + ". \r\n";
                 }
-                if ((PINvalidation & NOT_ALLOWED_SYMBOLS) != 0)
+                if ((gCodeValidation & NOT_ALLOWED_SYMBOLS) != 0)
                 {
                     mess += ViewHelper.MessageManager.GetMessage(EMaxMessages.G_CODE_ERROR_CHARS) + ". ";
                 }
@@ -1899,7 +1899,7 @@ namespace PrivoZa.Presentation
         /// <param name="pin">PIN odbiornika</param>
         public void FromConfigurationTab_SetNewPin(string pin)
         {
-            bool wasError = true;
+            bool pinAccepted = true;
             mainView.ShowTestMessage("Zmiana PIN: " + pin);
             pinToUpdate = Convert.ToInt32(pin);
             if(memoryManager.CheckForDeviceExist(deviceAddress))
@@ -1911,12 +1911,12 @@ namespace PrivoZa.Presentation
                 catch
                 {
                     mainView.ShowWarningMessage(ViewHelper.MessageManager.GetMessage(EMaxMessages.PIN_ERROR), true);
-                    wasError = false;
+                    pinAccepted = false;
                     mainView.ShowTestMessage("Błąd PIN. Anulowanie operacji");
                 }
             }
 
-            if (wasError)
+            if (pinAccepted)
             {
                 if (!offlineWork)
                 {
@@ -1943,7 +1943,7 @@ namespace PrivoZa.Presentation
         /// <param name="theme">Aktualnie wybrany kolor tła</param>
         public void FromConfigurationTab_ShowWhatNew(int theme)
         {
-            if (whatNewFilePath.Equals("okok"))
+            if (whatNewDownloadResult.Equals("okok"))
             {
                 string htmlFileLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Privoza\\";
                 if (theme == (int)EThemeId.LIGHT) htmlFileLocation += "update_log_light.html";
@@ -2883,8 +2883,8 @@ namespace PrivoZa.Presentation
 
                                             firmwareFilePacketsCount = FirmwareFileReader.GetPacketsCount(firmwareFilePath, FIRMWARE_PACKET_SIZE);
 
-                                            int allGood = FirmwareFileReader.ReadDataFromFile(ref firmwareBuffer, firmwareFilePath, firmwareFilePacketNumber, FIRMWARE_PACKET_SIZE);
-                                            if (allGood > 0)
+                                            int bytesRead = FirmwareFileReader.ReadDataFromFile(ref firmwareBuffer, firmwareFilePath, firmwareFilePacketNumber, FIRMWARE_PACKET_SIZE);
+                                            if (bytesRead > 0)
                                             {
                                                 firmwareUpdateInProgress = true;
                                                 mainView.ShowTestMessage(firmwareFilePacketNumber.ToString("X8") + firmwareBuffer.ToHexString());
@@ -3373,9 +3373,9 @@ namespace PrivoZa.Presentation
                                     }
                                     else
                                     {
-                                        if (out1StateNeeded[0])
+                                        if (channelStateNeeded[0])
                                         {
-                                            out1StateNeeded[0] = false;
+                                            channelStateNeeded[0] = false;
                                             //Start out check with activation timeout = set activation time + 200 ms
                                             int delayTriggerTime = receiverOutputs[1].activationTime;
                                             if (delayTriggerTime == 0) delayTriggerTime = 6;
@@ -3383,9 +3383,9 @@ namespace PrivoZa.Presentation
                                             StartChannel1ActivieTimer(delayTriggerTime);
                                             outChannelsCheckRequest = true;
                                         }
-                                        if (out1StateNeeded[1])
+                                        if (channelStateNeeded[1])
                                         {
-                                            out1StateNeeded[1] = false;
+                                            channelStateNeeded[1] = false;
                                             //Start out check with activation timeout = set activation time + 200 ms
                                             int delayTriggerTime = receiverOutputs[2].activationTime;
                                             if (delayTriggerTime == 0) delayTriggerTime = 6;
@@ -3393,9 +3393,9 @@ namespace PrivoZa.Presentation
                                             StartChannel2ActivieTimer(delayTriggerTime);
                                             outChannelsCheckRequest = true;
                                         }
-                                        if (out1StateNeeded[2])
+                                        if (channelStateNeeded[2])
                                         {
-                                            out1StateNeeded[2] = false;
+                                            channelStateNeeded[2] = false;
                                             //Start out check with activation timeout = set activation time + 200 ms
                                             int delayTriggerTime = receiverOutputs[3].activationTime;
                                             if (delayTriggerTime == 0) delayTriggerTime = 6;
@@ -3403,9 +3403,9 @@ namespace PrivoZa.Presentation
                                             StartChannel3ActivieTimer(delayTriggerTime);
                                             outChannelsCheckRequest = true;
                                         }
-                                        if (out1StateNeeded[3])
+                                        if (channelStateNeeded[3])
                                         {
-                                            out1StateNeeded[3] = false;
+                                            channelStateNeeded[3] = false;
                                             //Start out check with activation timeout = set activation time + 200 ms
                                             int delayTriggerTime = receiverOutputs[4].activationTime;
                                             if (delayTriggerTime == 0) delayTriggerTime = 6;
@@ -3799,8 +3799,8 @@ namespace PrivoZa.Presentation
                         if (fileExchangeProtocol.status == 0 && fileExchangeProtocol.packetNumber == firmwareFilePacketNumber)
                         {
                             firmwareFilePacketNumber++;
-                            int allGood = FirmwareFileReader.ReadDataFromFile(ref firmwareBuffer, firmwareFilePath, firmwareFilePacketNumber, FIRMWARE_PACKET_SIZE);
-                            if (allGood > 0)
+                            int bytesRead = FirmwareFileReader.ReadDataFromFile(ref firmwareBuffer, firmwareFilePath, firmwareFilePacketNumber, FIRMWARE_PACKET_SIZE);
+                            if (bytesRead > 0)
                             {
                                 int progress = (int)(((float)firmwareFilePacketNumber / (float)firmwareFilePacketsCount) * 100f);
                                 mainView.UpdateWaitWindow(ViewHelper.MessageManager.GetMessage(EMaxMessages.FIRMWARE_UPDATE) + " (" + progress.ToString() + "%)");
@@ -3853,9 +3853,9 @@ namespace PrivoZa.Presentation
             try
             {
                 List<int> countList = controllersWorkList.Keys.ToList();
-                foreach (int blZero in countList)
+                foreach (int record in countList)
                 {
-                    controllersWorkList[blZero].buttonsBindings[editedSlotNumber].buttonNumber = number;
+                    controllersWorkList[record].buttonsBindings[editedSlotNumber].buttonNumber = number;
                 }
                 mainView.UpdateControllerBindingSlotButtonNumber(editedSlotNumber, number);
             }
@@ -4254,9 +4254,9 @@ namespace PrivoZa.Presentation
                 mainView.ShowTestMessage("Sprawdzanie kanału 2");
                 lastSendedFrame = PrivozaRequests.FetchOutputChannel(2);
                 mainView.ShowTestMessage("Wysyłam: " + lastSendedFrame);
-                if (out1StateNeeded[1])
+                if (channelStateNeeded[1])
                 {
-                    out1StateNeeded[1] = false;
+                    channelStateNeeded[1] = false;
                     //Start out check with activation timeout = set activation time + 200 ms
                     int delayTriggerTime = receiverOutputs[2].activationTime;
                     if (delayTriggerTime == 0) delayTriggerTime = 6;
@@ -4282,9 +4282,9 @@ namespace PrivoZa.Presentation
                 mainView.ShowTestMessage("Sprawdzanie kanału 3");
                 lastSendedFrame = PrivozaRequests.FetchOutputChannel(3);
                 mainView.ShowTestMessage("Wysyłam: " + lastSendedFrame);
-                if (out1StateNeeded[2])
+                if (channelStateNeeded[2])
                 {
-                    out1StateNeeded[2] = false;
+                    channelStateNeeded[2] = false;
                     //Start out check with activation timeout = set activation time + 200 ms
                     int delayTriggerTime = receiverOutputs[3].activationTime;
                     if (delayTriggerTime == 0) delayTriggerTime = 6;
@@ -4310,9 +4310,9 @@ namespace PrivoZa.Presentation
                 mainView.ShowTestMessage("Sprawdzanie kanału 4");
                 lastSendedFrame = PrivozaRequests.FetchOutputChannel(4);
                 mainView.ShowTestMessage("Wysyłam: " + lastSendedFrame);
-                if (out1StateNeeded[3])
+                if (channelStateNeeded[3])
                 {
-                    out1StateNeeded[3] = false;
+                    channelStateNeeded[3] = false;
                     //Start out check with activation timeout = set activation time + 200 ms
                     int delayTriggerTime = receiverOutputs[4].activationTime;
                     if (delayTriggerTime == 0) delayTriggerTime = 6;
@@ -4535,7 +4535,7 @@ namespace PrivoZa.Presentation
                 }
                 mainView.ShowAvailableVersion(version);
 
-                whatNewFilePath = await onlineUpdateManager.GetWhatNewFileFromWeb("");
+                whatNewDownloadResult = await onlineUpdateManager.GetWhatNewFileFromWeb("");
             }
         }
 
@@ -4557,10 +4557,10 @@ namespace PrivoZa.Presentation
                 result = Messages.Nacisnieto_przycisk_test + " ";
                 result += Messages.Wykonano_nastepujace_akcje + " ";
             }
-            out1StateNeeded[0] = false;
-            out1StateNeeded[1] = false;
-            out1StateNeeded[2] = false;
-            out1StateNeeded[3] = false;
+            channelStateNeeded[0] = false;
+            channelStateNeeded[1] = false;
+            channelStateNeeded[2] = false;
+            channelStateNeeded[3] = false;
 
             for (int x = 0; x < 4; x++)
             {
@@ -4568,15 +4568,15 @@ namespace PrivoZa.Presentation
                 {
                     case (int)Controller.DataField.eBC.ALWAYS_ON:
                         result += receiverOutputs[x + 1].name + " - " + Messages.Zalaczono + ", ";
-                        out1StateNeeded[x] = true;
+                        channelStateNeeded[x] = true;
                         break;
                     case (int)Controller.DataField.eBC.ALWAYS_OFF:
                         result += receiverOutputs[x + 1].name + " - " + Messages.Wylaczono + ", ";
-                        out1StateNeeded[x] = true;
+                        channelStateNeeded[x] = true;
                         break;
                     case (int)Controller.DataField.eBC.LAUNCH:
                         result += receiverOutputs[x + 1].name + " - " + Messages.Wysterowano + ", ";
-                        out1StateNeeded[x] = true;
+                        channelStateNeeded[x] = true;
                         break;
                 }
             }
@@ -5273,7 +5273,7 @@ namespace PrivoZa.Presentation
         private byte[] firmwareBuffer = null;
         private double currentFirmwareVersion = 0;
         private double beforeUpdateVersion = 0;
-        private string whatNewFilePath = "";
+        private string whatNewDownloadResult = "";
         private bool firmwareUpdateInProgress = false;
         private bool firmwarePreliminaryInProgress = false;
         private string globalFirmwareFilePath = "";
@@ -5329,7 +5329,7 @@ namespace PrivoZa.Presentation
         private bool preliminaryEventsSynchroDone = false;
 
         //---controllers informations
-        private bool[] out1StateNeeded = new bool[4];
+        private bool[] channelStateNeeded = new bool[4];
         private Dictionary<int, PrivozaRemoteRecord> receiversControllers = new Dictionary<int, PrivozaRemoteRecord>();
         private List<PrivozaRemoteRecord> clipboardControllers = new List<PrivozaRemoteRecord>();
 

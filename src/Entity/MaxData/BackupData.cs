@@ -27,31 +27,31 @@ namespace PrivoZa.Entity.MaxData {
 
             // Для устройств типа PRIVOZA-01 устанавливаем дефалтные значения названия и 
             // времени активации каждого из четырех каналов.
-            PrivozaOutputChannelProperties ch1prop = new PrivozaOutputChannelProperties();
+            PrivozaOutputChannelProperties outputChannel = new PrivozaOutputChannelProperties();
             // Each channel is stored under its own number, so keys 1 to 4 match the numbers that
             // the list getter looks up. All four defaults use activation time 10.
-            ch1prop.number = 1;
-            ch1prop.name = Messages.Kanal + " 1";
-            ch1prop.activationTime = 10;
-            outChannelsSettings[ch1prop.number] = ch1prop;
+            outputChannel.number = 1;
+            outputChannel.name = Messages.Kanal + " 1";
+            outputChannel.activationTime = 10;
+            outChannelsSettings[outputChannel.number] = outputChannel;
 
-            ch1prop = new PrivozaOutputChannelProperties();
-            ch1prop.number = 2;
-            ch1prop.name = Messages.Kanal + " 2";
-            ch1prop.activationTime = 10;
-            outChannelsSettings[ch1prop.number] = ch1prop;
+            outputChannel = new PrivozaOutputChannelProperties();
+            outputChannel.number = 2;
+            outputChannel.name = Messages.Kanal + " 2";
+            outputChannel.activationTime = 10;
+            outChannelsSettings[outputChannel.number] = outputChannel;
 
-            ch1prop = new PrivozaOutputChannelProperties();
-            ch1prop.number = 3;
-            ch1prop.name = Messages.Kanal + " 3";
-            ch1prop.activationTime = 10;
-            outChannelsSettings[ch1prop.number] = ch1prop;
+            outputChannel = new PrivozaOutputChannelProperties();
+            outputChannel.number = 3;
+            outputChannel.name = Messages.Kanal + " 3";
+            outputChannel.activationTime = 10;
+            outChannelsSettings[outputChannel.number] = outputChannel;
 
-            ch1prop = new PrivozaOutputChannelProperties();
-            ch1prop.number = 4;
-            ch1prop.name = Messages.Kanal + " 4";
-            ch1prop.activationTime = 10;
-            outChannelsSettings[ch1prop.number] = ch1prop;
+            outputChannel = new PrivozaOutputChannelProperties();
+            outputChannel.number = 4;
+            outputChannel.name = Messages.Kanal + " 4";
+            outputChannel.activationTime = 10;
+            outChannelsSettings[outputChannel.number] = outputChannel;
 
             content = BackupContent.NONE;
             error = false;

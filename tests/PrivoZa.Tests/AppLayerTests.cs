@@ -57,6 +57,13 @@ namespace PrivoZa.Tests
             Assert.Equal(4, remote.buttonsBindings.Count);
             Assert.Equal(new[] { 3, 0, 0, 0 }, remote.buttonsBindings[0].channelAction);
             Assert.Equal(new[] { 0, 0, 0, 3 }, remote.buttonsBindings[3].channelAction);
+
+            // The phone app's remote has no buttons; a type the program does not know is told by bit 2.
+            var app = Single<PrivozaRemoteRecord>("&3001=2&3002=FF&3003=1234ABCE&3004=Telefon&3005=@&30FF");
+            Assert.Equal(ERemoteType.APP, app.type);
+            Assert.Equal(0, app.GetErrorCode());
+            Assert.Empty(app.buttonsBindings);
+            Assert.Equal(2, Single<PrivozaRemoteRecord>("&3001=3&3002=20&3003=1234ABCF&3004=Obcy&3005=@&30FF").GetErrorCode());
         }
 
         [Fact]

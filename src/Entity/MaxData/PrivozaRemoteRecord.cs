@@ -332,9 +332,9 @@ namespace PrivoZa.Entity.MaxData
 
                     try
                     {
-                        // The number is cast with no range check, so any hex value becomes a type,
-                        // even one with no enum member.
+                        // Any hex value becomes the type; one with no enum member sets bit 2.
                         type = (ERemoteType)Convert.ToInt32(value, 16);
+                        if (!Enum.IsDefined(typeof(ERemoteType), type)) errorCode |= 2;
                     }
                     catch (Exception e)
                     {
@@ -728,7 +728,7 @@ namespace PrivoZa.Entity.MaxData
         public static int GetBindingsCountForRemoteType(ERemoteType remote)
         {
             // The array is indexed by the enum's integer value, so its entries must stay in enum
-            // order. A type below 0 or above 12 throws IndexOutOfRangeException.
+            // order. A type outside it, such as APP (0xFF), has no buttons.
             int[] maxButtonsCount = {
                 0,   //UNKNOWN = 0,
                 4,   //STANDARD_868 = 1,
@@ -745,7 +745,7 @@ namespace PrivoZa.Entity.MaxData
                 0    //APP = 12
             };
 
-            return maxButtonsCount[(int)remote];
+            return (remote >= 0 && (int)remote < maxButtonsCount.Length) ? maxButtonsCount[(int)remote] : 0;
         }
         /// <summary>
         /// Metoda tworzy bajt flaga odpowiadający za wybrane ustawienia

@@ -238,7 +238,7 @@ namespace PrivoZa.Entity
                             rxByteBuffer[0] = 0x1f;
                             rxState = 1;
                         }
-                        else
+                        else if (rResult.Status != TransportLayerParserResultStatus.OK)
                         {
                             rResult.Status = 1; //Zly poczatek
                         }
@@ -326,7 +326,8 @@ namespace PrivoZa.Entity
                                 if (rxByteBuffer[2] == 0x01)
                                 {
                                     rResult.Protocol = EAppProtocol.APUDTM_1;
-                                    rResult.Data = Encoding.GetEncoding("Windows-1250").GetString(rxBuffer);
+                                    // A second frame in the same read is appended after the first one's text.
+                                    rResult.Data = rResult.Data.TrimEnd('\0') + Encoding.GetEncoding("Windows-1250").GetString(rxBuffer);
                                 }
                                 else if (rxByteBuffer[2] == 0xFF)
                                 {

@@ -46,6 +46,19 @@ namespace PrivoZa.Tests
         }
 
         [Fact]
+        public void TwoFramesOrAFrameAndAStrayByteInOneReadKeepEachFrame()
+        {
+            TransportLayerParserResult res = UniRenlabexManager.ParseTR(Login.Concat(UniRenlabexManager.SetDataInBuffer("&5005=1S0")).ToArray());
+            Assert.Equal(0, res.Status);
+            UniRenlabexManager.ParseAPP("", true);
+            Assert.Equal(2, UniRenlabexManager.ParseAPP(res.Data).Count);
+
+            res = UniRenlabexManager.ParseTR(Login.Concat(new byte[] { 0x20 }).ToArray());
+            Assert.Equal(0, res.Status);
+            Assert.StartsWith("&5001=0", res.Data);
+        }
+
+        [Fact]
         public void BadStartByteAndBadCrcAreRefused()
         {
             Assert.Equal(1, UniRenlabexManager.ParseTR(new byte[] { 0x20 }).Status);

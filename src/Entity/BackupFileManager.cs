@@ -2143,13 +2143,16 @@ namespace PrivoZa.Entity
             // build on it.
             if (saveAndLoad)
                 doc.LoadXml(content);
-            // Write errors end here and the method returns normally, so the caller cannot tell
-            // from this method whether the file was written.
+            // A write error sets backupData.error, which the callers check.
             try
             {
                 docFile.Save(path);
+                backupData.error = false;
             }
-            catch { }
+            catch
+            {
+                backupData.error = true;
+            }
         }
         /// <summary>
         /// Dodaj pilot do kopii

@@ -2302,6 +2302,7 @@ namespace PrivoZa.Presentation
                 mainView.ShowWaitWindow(true, PrivoZa.Properties.Messages.Zapisywanie_pliku);
                 await Task.Run(() => { backupManager.SaveBackupData(filePath, receiverData, false); });
                 mainView.ShowWaitWindow(false, "");
+                if (receiverData.error) mainView.ShowWarningMessage(ViewHelper.MessageManager.GetMessage(EMaxMessages.UNABLE_TO_PERFORM_ACTION), true);
             }
             catch (Exception ex)
             {
@@ -2414,6 +2415,7 @@ namespace PrivoZa.Presentation
                     }
                 }
                 if (offlineWork) await Task.Run(() => { backupManager.SaveBackupData(backupManager.GetCurrentPath(), fileData, true); });
+                if (offlineWork && fileData.error) mainView.ShowWarningMessage(ViewHelper.MessageManager.GetMessage(EMaxMessages.UNABLE_TO_PERFORM_ACTION), true);
                 mainView.ShowBackupCopyPath(true, filePath);
             }
         }

@@ -115,6 +115,12 @@ namespace PrivoZa.Tests
 
             Assert.Equal(new object[] { EMaxMessages.BACKUP_LOADING_ERROR, true }, screen.WaitFor(nameof(Recorder.ShowFileLoadingResult)));
             Assert.Empty(screen.Calls(nameof(Recorder.ShowMainMenu)));
+
+            // A new file that cannot be written is an error as well.
+            screen.Clear();
+            presenter.FromStartView_LoadFile(Path.Combine(dir, "missing", "new.mbd"), true);
+            Assert.Equal(new object[] { EMaxMessages.BACKUP_LOADING_ERROR, true }, screen.WaitFor(nameof(Recorder.ShowFileLoadingResult)));
+            Assert.Empty(screen.Calls(nameof(Recorder.ShowMainMenu)));
         }
 
         [Fact]
@@ -137,6 +143,10 @@ namespace PrivoZa.Tests
             Assert.Equal("Brama wjazdowa", Name(fileScreen));
             Assert.Equal(SampleSerials, file.GetControlsPage(1, 0).Select(r => r.serial));
             Assert.Equal(new[] { "1 Brama 1", "2 Furtka 1", "3 Oświetlenie 0", "4 Garaż 2" }, Outputs(fileScreen));
+
+            screen.Clear();
+            presenter.FromFileTab_SaveBackupCopy(new[] { true, true, true }, Path.Combine(dir, "missing", "saved.mbd"));
+            Assert.Equal(MessageManager.GetMessage(EMaxMessages.UNABLE_TO_PERFORM_ACTION), screen.WaitFor(nameof(Recorder.ShowWarningMessage))[0]);
         }
 
         [Fact]

@@ -2842,8 +2842,8 @@ namespace PrivoZa.Presentation
                                     mainView.UpdateBasicSettings((PrivozaBasicProperties)dataObject, false);
                                     mainView.SetConnectionSpeed(((PrivozaBasicProperties)dataObject).connectionSpeed);
                                     radioConfig = ((PrivozaBasicProperties)dataObject).radioConfig;
-                                    if (radioConfig == 1 || radioConfig == 4) shr433Onboard = true;
-                                    if (radioConfig == 2 || radioConfig == 5) shr868Onboard = true;
+                                    if (radioConfig == 1 || radioConfig == 3 || radioConfig == 4) shr433Onboard = true;
+                                    if (radioConfig == 2 || radioConfig == 3 || radioConfig == 5 || radioConfig == 6) shr868Onboard = true;
 
                                     int dType = ((PrivozaBasicProperties)dataObject).deviceType;
                                     mainView.SetReceiverIndicator(radioConfig, dType);

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Presentation;
 using PrivoZa.Properties;
+using PrivoZa.Stubs;
 using PrivoZa.ViewHelper;
 using Xunit;
 
@@ -169,6 +170,23 @@ namespace PrivoZa.Tests
             Assert.Equal("Brama z kopii", Name(screen));
             Assert.Equal(new[] { "1 Wjazd 0", "2 Furtka 1", "3 Lampa 2", "4 Garaż 0" }, Outputs(screen));
             Assert.Equal(new uint[] { 11112222 }, presenter.GetControlsPage(1, 0).Select(r => r.serial));
+        }
+
+        [Fact]
+        public void CopyRemotesAreLoadedIntoADualBandReceiver()
+        {
+            string dual = Path.Combine(dir, "dual.txt");
+            File.WriteAllText(dual, File.ReadAllText(Environment.GetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE)).Replace("&0008=B", "&0008=C"));
+            Environment.SetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE, dual);
+            SimulatedReceiver.Reload();
+            ConnectAndSync(presenter, screen);
+            string path = WriteCopy();
+            presenter.FromFileTab_OpenBackupCopy(path);
+            screen.Clear();
+
+            presenter.FromFileTab_LoadBackupCopy(path, true, false, false);
+
+            Assert.True(SpinWait.SpinUntil(() => screen.Calls(nameof(Recorder.UpdateRemoteRecord)).Count > 0, 10000), "remotes not sent");
         }
 
         /// <summary>Works on a new file, then loads the chosen parts of the copy into it.</summary>

@@ -10,7 +10,6 @@ using System.Threading;
 using System.Windows.Forms;
 using PrivoZa.Presentation;
 using PrivoZa.Properties;
-using PrivoZa.Stubs;
 using PrivoZa.ViewHelper;
 using Xunit;
 using static PrivoZa.Tests.MainWindow;
@@ -216,11 +215,7 @@ namespace PrivoZa.Tests
         /// <summary>A copy of the sample receiver whose login reply carries appIndex.</summary>
         void UseReceiverWithAppIndex(int appIndex)
         {
-            string sample = Environment.GetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE);
-            string path = Path.Combine(dir, "receiver.txt");
-            File.WriteAllLines(path, File.ReadAllLines(sample).Where(l => !l.StartsWith("appindex:")).Concat(new[] { "appindex: " + appIndex }));
-            Environment.SetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE, path);
-            SimulatedReceiver.Reload();
+            SampleReceiver.UseChanged(dir, "appindex: 1", "appindex: " + appIndex);
         }
 
         [Fact]

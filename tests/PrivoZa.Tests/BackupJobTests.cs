@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using PrivoZa.Entity.MaxData;
 using PrivoZa.Presentation;
 using PrivoZa.Properties;
-using PrivoZa.Stubs;
 using PrivoZa.ViewHelper;
 using Xunit;
 
@@ -175,10 +174,7 @@ namespace PrivoZa.Tests
         [Fact]
         public void CopyRemotesAreLoadedIntoADualBandReceiver()
         {
-            string dual = Path.Combine(dir, "dual.txt");
-            File.WriteAllText(dual, File.ReadAllText(Environment.GetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE)).Replace("&0008=B", "&0008=C"));
-            Environment.SetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE, dual);
-            SimulatedReceiver.Reload();
+            SampleReceiver.UseChanged(dir, "&0008=B", "&0008=C");
             ConnectAndSync(presenter, screen);
             string path = WriteCopy();
             presenter.FromFileTab_OpenBackupCopy(path);

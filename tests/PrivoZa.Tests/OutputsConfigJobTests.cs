@@ -283,10 +283,7 @@ namespace PrivoZa.Tests
         public void SetTimeSetsTheReceiversClockAndSaysSo()
         {
             // A receiver whose clock has not been set (flag bit 5 of &0009 clear).
-            string receiver = Path.Combine(dir, "receiver.txt");
-            File.WriteAllText(receiver, File.ReadAllText(Environment.GetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE)).Replace("&0009=t@", "&0009=T@"));
-            Environment.SetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE, receiver);
-            SimulatedReceiver.Reload();
+            SampleReceiver.UseChanged(dir, "&0009=t@", "&0009=T@");
             SampleReceiver.LogIn(presenter, screen);
             screen.WaitFor(nameof(Recorder.UpdateRemotesSheet));
             Assert.False(LastSettings(screen).rtcIsUpToDate);

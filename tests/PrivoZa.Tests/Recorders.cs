@@ -156,6 +156,15 @@ namespace PrivoZa.Tests
             UniRenlabexManager.ParseAPP("", true);
         }
 
+        /// <summary>A copy of the sample receiver in dir, with one piece of its text replaced, used in its place.</summary>
+        public static void UseChanged(string dir, string oldText, string newText)
+        {
+            string path = Path.Combine(dir, "receiver.txt");
+            File.WriteAllText(path, File.ReadAllText(Environment.GetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE)).Replace(oldText, newText));
+            Environment.SetEnvironmentVariable(SimulatedReceiver.RECEIVERS_VARIABLE, path);
+            SimulatedReceiver.Reload();
+        }
+
         /// <summary>Search, pick the sample receiver and log in, as the start window does.</summary>
         public static void LogIn(StartPresenter p, Recorder s, string pin = "1234", bool remember = false)
         {

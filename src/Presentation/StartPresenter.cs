@@ -2666,8 +2666,8 @@ namespace PrivoZa.Presentation
         /// <param name="device">Znalezione urządzenie (objekt)</param>
         public void On_new_device_discovered(RenlabexDevice device)
         {
-            startView.AddSearchResultPosition(device.ToString());
             availableMaxDevices.Add(device);
+            startView.AddSearchResultPosition(device.ToString());
         }
 
         /// <summary>

@@ -3,6 +3,7 @@
 // GATT services are asked for and goes down on Dispose or when the receiver drops it.
 using PrivoZa.Stubs;
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using Windows.Devices.Bluetooth.GenericAttributeProfile;
 
@@ -30,6 +31,8 @@ namespace Windows.Devices.Bluetooth
         internal static readonly Guid ServiceUuid = new Guid("0000abf0-0000-1000-8000-00805f9b34fb");
         internal static readonly Guid TxUuid = new Guid("0000abf1-0000-1000-8000-00805f9b34fb");
         internal static readonly Guid RxUuid = new Guid("0000abf2-0000-1000-8000-00805f9b34fb");
+        // A write goes out at the next connection event of the link, this long apart.
+        private const int CONNECTION_INTERVAL_MS = 15;
 
         private readonly SimulatedReceiver receiver;
         private readonly object deliveryLock = new object();
@@ -103,32 +106,28 @@ namespace Windows.Devices.Bluetooth
         internal bool IsUp => !disposed && status == BluetoothConnectionStatus.Connected;
 
         /// <summary>
-        /// Writes reach the receiver one after another, in the order the app made them, as the
-        /// Bluetooth stack sends them.
+        /// A write on the tx characteristic, checked against the link when the app makes it.
+        /// Writes reach the receiver one after another, in the order the app made them, each at
+        /// the next connection event, as the Bluetooth stack sends them.
         /// </summary>
         internal Task<GattCommunicationStatus> QueueWrite(GattCharacteristic characteristic, byte[] data)
         {
+            if (disposed)
+                throw new ObjectDisposedException(nameof(BluetoothLEDevice));
+            GattCommunicationStatus result = !IsUp ? GattCommunicationStatus.Unreachable
+                : characteristic.Uuid != TxUuid ? GattCommunicationStatus.ProtocolError : GattCommunicationStatus.Success;
             lock (writeLock)
             {
-                Task<GattCommunicationStatus> write = writes.ContinueWith(t => Write(characteristic, data), TaskScheduler.Default);
+                Task<GattCommunicationStatus> write = writes.ContinueWith(t =>
+                {
+                    Thread.Sleep(CONNECTION_INTERVAL_MS);
+                    if (result == GattCommunicationStatus.Success)
+                        receiver.Receive(this, data);
+                    return result;
+                }, TaskScheduler.Default);
                 writes = write;
                 return write;
             }
-        }
-
-        /// <summary>
-        /// A write on the tx characteristic.
-        /// </summary>
-        internal GattCommunicationStatus Write(GattCharacteristic characteristic, byte[] data)
-        {
-            if (disposed)
-                throw new ObjectDisposedException(nameof(BluetoothLEDevice));
-            if (!IsUp)
-                return GattCommunicationStatus.Unreachable;
-            if (characteristic.Uuid != TxUuid)
-                return GattCommunicationStatus.ProtocolError;
-            receiver.Receive(this, data);
-            return GattCommunicationStatus.Success;
         }
 
         /// <summary>

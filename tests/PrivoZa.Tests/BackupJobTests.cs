@@ -69,7 +69,6 @@ namespace PrivoZa.Tests
         {
             p.FromStartView_LaunchSearching();
             s.WaitFor(nameof(Recorder.AddSearchResultPosition));
-            Thread.Sleep(100);   // the presenter lists the receiver just after showing it
             p.FromStartView_ChooseDevice(0);
             if ((bool)s.WaitFor(nameof(Recorder.ShowConnectionScreen))[2])
                 SpinWait.SpinUntil(() => s.Calls(nameof(Recorder.UpdateRemotesSheet)).Count + s.Calls(nameof(Recorder.ShowPinValidationMessage)).Count > 0, 15000);
